@@ -1,0 +1,23 @@
+namespace WinHeist.Forms
+{
+    using System.Windows.Forms;
+    using System.Drawing;
+    using WinHeist.Utils;
+
+    public partial class ProgressForm : Form
+    {
+        public ProgressForm()
+        {
+            InitializeComponent();
+        }
+
+        private void SplashForm_Paint(object sender, PaintEventArgs e)
+        {
+            // Draw a simple rectangle around the Form for paint event
+            Rectangle area = e.ClipRectangle;
+            Pen p = new Pen(Color.DarkSlateGray, 2.0f);
+            p.Alignment = System.Drawing.Drawing2D.PenAlignment.Inset;
+            e.Graphics.DrawRectangle(p, area);
+        }
+    }
+}
