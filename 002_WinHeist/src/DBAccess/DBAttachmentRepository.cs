@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SQLite;
 
 using WinHeist.Model;
-using WinHeist.WinHeistMessage;
 using WinHeist.Utils;
 
 namespace WinHeist.DBAccess

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SQLite;
 
 using WinHeist.Model;
-using WinHeist.WinHeistMessage;
 using WinHeist.Utils;
 
 namespace WinHeist.DBAccess
@@ -69,6 +68,20 @@ namespace WinHeist.DBAccess
                 t = new Component(AuxView[i].Row);
             }
             return t;
+        }
+
+        /// <summary>
+        /// The first component with this title, or null.
+        /// </summary>
+        public Component GetComponentByName(string name)
+        {
+            DataRow[] rows = _masterTable.Select("Title = '" + EscapeSqlText(name) + "'");
+            return rows.Length > 0 ? new Component(rows[0]) : null;
+        }
+
+        public void UpdateComponent(Component c)
+        {
+            UpdateComponent(c.ObjectId, c.ParentId, c.Title, c.Description, c.CategoryId, c.SubCategoryId, c.LocationId, c.PrimaryValue, c.Count, c.CountAlert);
         }
 
         public DataView GetAllAlarmed()

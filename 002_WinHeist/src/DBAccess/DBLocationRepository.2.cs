@@ -11,16 +11,8 @@ namespace WinHeist.DBAccess
     /// <summary>
     /// data ccess implementation for Location object
     /// </summary>
-    public class DBLocationRepository : DBRepositoryBase
+    public partial class DBLocationRepository
     {
-        #region Constructor
-        public DBLocationRepository(string fn, bool requireInit)
-            :base(fn,requireInit)
-        {
-            
-        }
-        #endregion
-
         #region Data operation functions
 
         public long AddLocation(string title)
@@ -53,20 +45,6 @@ namespace WinHeist.DBAccess
             this.AddLocationInMemoryRecord(oid, title, cdate);
 
             return oid;
-        }
-
-        public Location GetLocationById(long oid)
-        {
-            Location item = null;
-
-            DataRow[] reslist = _masterTable.Select("ObjectId='"+oid.ToString()+"'");
-            if (reslist.GetLength(0) > 0)
-            {
-                item = new Location(reslist[0]);
-            }
-
-
-            return item;
         }
 
         public void UpdateLocation(long oid,string title)
@@ -140,17 +118,7 @@ namespace WinHeist.DBAccess
 
         }
 
-       
-        public override string GetTableCreateSQL()
-        {
-            return "CREATE TABLE [Location] (" +
-                  "[ObjectId] INTEGER PRIMARY KEY NOT NULL," +
-                  "[ParentId] INTEGER DEFAULT 0 NOT NULL," +
-                  "[Title] NVARCHAR(255)," +
-                  "[CreateDate] DATE DEFAULT CURRENT_DATE NOT NULL," +
-                  "[CanDelete] BOOLEAN DEFAULT 1 NOT NULL," +
-                  "[IsActive] BOOLEAN DEFAULT 1 NOT NULL);";
-        }
+
         #endregion
     }
 }

@@ -6,7 +6,7 @@ namespace WinHeist.DBAccess
     using WinHeist.Utils;
     using System.Data;
 
-    public class DBLocationRepository : DBRepositoryBase
+    public partial class DBLocationRepository : DBRepositoryBase
     {
         public DBLocationRepository(string fn, bool requireInit)
             : base(fn, requireInit)

@@ -48,6 +48,11 @@ namespace WinHeist.DBAccess
             return AuxView;
         }
 
+        public System.Collections.Generic.List<Note> GetNotesByParentIdAndContext(Guid pid, string context)
+        {
+            return new System.Collections.Generic.List<Note>();
+        }
+
         public int GetNoteCountByParentId(Int64 pid)
         {
             int count = 0;

@@ -10,7 +10,7 @@ namespace WinHeist.DBAccess
     /// Repository for OrderItem records; every lookup runs against the live db4o container held by
     /// the base class.
     /// </summary>
-    public class DBOrderItemRepository : DBRepositoryBase
+    public class DBOrderItemRepository : DB4oRepositoryBase
    {
        public DBOrderItemRepository( string fn, bool autoOpen )
            : base(fn, autoOpen)

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace WinHeist.DBAccess
 {
-    public class DBOrderItemStatusRepository : DBRepositoryBase
+    public class DBOrderItemStatusRepository : DB4oRepositoryBase
     {
         public DBOrderItemStatusRepository(string fn, bool autoOpen) : base(fn, autoOpen) { }
 

@@ -18,7 +18,7 @@ namespace WinHeist.DBAccess
   /// Repository for Order records; deleting an order also removes its order items through
   /// MasterRepository.
   /// </summary>
-  public class DBOrderRepository : DBRepositoryBase
+  public class DBOrderRepository : DB4oRepositoryBase
   {
     public DBOrderRepository(string fn, bool autoOpen)
       : base(fn, autoOpen)

@@ -10,7 +10,7 @@ namespace WinHeist.DBAccess
     /// Repository for OrderStatus records in the db4o container opened by the base class from file
     /// fn.
     /// </summary>
-    public class DBOrderStatusRepository : DBRepositoryBase
+    public class DBOrderStatusRepository : DB4oRepositoryBase
    {
        public DBOrderStatusRepository( string fn, bool autoOpen )
            : base(fn, autoOpen)

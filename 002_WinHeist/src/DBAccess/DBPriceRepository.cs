@@ -81,6 +81,31 @@ namespace WinHeist.DBAccess
             return AuxView;
         }
 
+        /// <summary>
+        /// The price of the component with this title at the supplier with this title, or null.
+        /// </summary>
+        public Price GetPriceByComponentAndSupplier(string comp, string supplier)
+        {
+            Component c = MasterRepository.ComponentRepository.GetComponentByName(comp);
+            Supplier s = MasterRepository.SupplierRepository.GetSupplierByName(supplier);
+            if (c == null || s == null)
+                return null;
+            DataView dv = GetPriceByComponentAndSupplier(c.ObjectId, s.ObjectId);
+            return dv.Count > 0 ? new Price(dv[0].Row) : null;
+        }
+
+        /// <summary>
+        /// The preferred price of the component with this title, or null.
+        /// </summary>
+        public Price GetDefaultPriceByComponent(string comp)
+        {
+            Component c = MasterRepository.ComponentRepository.GetComponentByName(comp);
+            if (c == null)
+                return null;
+            DataView dv = GetDefaultPriceByComponent(c.ObjectId);
+            return dv.Count > 0 ? new Price(dv[0].Row) : null;
+        }
+
         public void UpdatePrice(long oid,long pid, long compid, long supid, string title, string partno, string parturl,decimal cost)
         {
 

@@ -18,7 +18,7 @@ namespace WinHeist.DBAccess
   /// Repository for Project records, reading and writing through the db container set up by
   /// DBRepositoryBase.
   /// </summary>
-  public class DBProjectRepository : DBRepositoryBase
+  public class DBProjectRepository : DB4oRepositoryBase
   {
     public DBProjectRepository(string fn, bool autoOpen)
       : base(fn, autoOpen)

@@ -45,6 +45,15 @@ namespace WinHeist.DBAccess
             return supplier;
         }
 
+        /// <summary>
+        /// The first supplier with this title, or null.
+        /// </summary>
+        public Supplier GetSupplierByName(string name)
+        {
+            DataRow[] rows = _masterTable.Select("Title = '" + Helper.NormalizeQuotes(name ?? string.Empty) + "'");
+            return rows.Length > 0 ? new Supplier(rows[0]) : null;
+        }
+
         public DataView GetSuppliersByParentId(long pid)
         {
             AuxView.RowFilter = "ParentId='" + pid.ToString() + "'";

@@ -6,7 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using WinHeist.DBAccess.MasterRepository;
+using static WinHeist.DBAccess.MasterRepository;
 using WinHeist.Model;
 using WinHeist.CustomEventArgs;
 using WinHeist.Controls;

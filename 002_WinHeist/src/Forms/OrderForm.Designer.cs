@@ -61,7 +61,7 @@ namespace WinHeist.Forms
 			if ( action == BIND_ACTION.supplier || action == BIND_ACTION.all )
 			{
 				this.supplierComboBox.DataSource =
-				  DBAccess.MasterRepository.SupplierRepository.GetAllSuppliers ( );
+				  DBAccess.MasterRepository.SupplierRepository.GetAllRecords ( );
 				this.supplierComboBox.DisplayMember = "title";
 
 				( ( CurrencyManager ) this.supplierComboBox.BindingContext[ this.supplierComboBox.DataSource ] )

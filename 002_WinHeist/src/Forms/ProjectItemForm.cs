@@ -19,10 +19,10 @@ namespace WinHeist.Forms
     /// </summary>
     Project CurrentProject;
     /// <summary>
-    /// Set only by ComponentLookup; stays Guid.Empty until a component is picked, which switches
+    /// Set only by ComponentLookup; stays 0 until a component is picked, which switches
     /// off the stock cap on the count.
     /// </summary>
-    Guid CurrentComponentId = Guid.Empty;
+    long CurrentComponentId = 0;
     /// <summary>
     /// Null means the next save is treated as a new item unless one already exists for this project
     /// and component.
@@ -223,7 +223,7 @@ namespace WinHeist.Forms
     /// </summary>
     private void countNumericUpDown_ValueChanged(object sender, EventArgs e)
     {
-      Component comp = MasterRepository.ComponentRepository.GetComponentById(CurrentComponentId);
+      Model.Component comp = MasterRepository.ComponentRepository.GetComponentById(CurrentComponentId);
       if (comp != null)
       {
         if (countNumericUpDown.Value > comp.Count)
@@ -279,7 +279,7 @@ namespace WinHeist.Forms
 
         if (CurrentItem.ObjectId != Guid.Empty)
         {
-          Component comp = MasterRepository.ComponentRepository.GetComponentByName(CurrentItem.Component);
+          Model.Component comp = MasterRepository.ComponentRepository.GetComponentByName(CurrentItem.Component);
           if (comp != null)
           {
             componentLabel.Text = comp.Title;
@@ -320,7 +320,7 @@ namespace WinHeist.Forms
       CurrentComponentId = cpf.SelectedComponentID;
       cpf.Dispose();
 
-      Component comp = MasterRepository.ComponentRepository.GetComponentById(CurrentComponentId);
+      Model.Component comp = MasterRepository.ComponentRepository.GetComponentById(CurrentComponentId);
       if (comp != null)
       {
         componentLabel.Text = comp.Title;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using WinHeist.EngMgr;
 
 namespace WinHeist.Model
 {

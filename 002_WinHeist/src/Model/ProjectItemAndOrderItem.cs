@@ -2,7 +2,7 @@ using System;
 
 namespace WinHeist.Model
 {
-    public class ProjectItem : DBObject
+    public class ProjectItem : DBGuidObject
     {
         public string Component { get; set; }
         public int Count { get; set; }
@@ -14,7 +14,7 @@ namespace WinHeist.Model
         }
     }
 
-    public class OrderItem : DBObject
+    public class OrderItem : DBGuidObject
     {
         public string Component { get; set; }
         public decimal Price { get; set; }

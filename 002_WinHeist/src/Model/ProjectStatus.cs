@@ -7,7 +7,7 @@ namespace WinHeist.Model
     /// Adds no fields; it differs from other DBObject types only by its type, which is what db4o
     /// queries filter on.
     /// </summary>
-    public class ProjectStatus : DBObject
+    public class ProjectStatus : DBGuidObject
    {
 
         public ProjectStatus(Guid pid, string title )

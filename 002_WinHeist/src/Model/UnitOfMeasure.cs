@@ -2,7 +2,7 @@ using System;
 
 namespace WinHeist.Model
 {
-    public class UnitOfMeasure : DBObject
+    public class UnitOfMeasure : DBGuidObject
     {
         public Guid Category { get; set; }
         public string Primary { get; set; }

@@ -1,9 +1,7 @@
-using WinHeist.Classes;
 using System.Text;
 using System.IO;
 using WinHeist.Properties;
 using System.Windows.Forms;
-using WinHeist.UtilHelper;
 
 namespace WinHeist.Utils
 {

@@ -225,7 +225,7 @@ namespace WinHeist.Utils
         /// </summary>
         /// <param name="src">The source string to be processed</param>
         /// <returns>The normalized string</returns>
-        public static string NormalizeQuotes(string src)
+        public static string NormalizeQuotes(this string src)
         {
 
             // Replace Single Quotes

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace AVRTimerPlugin
+{
+    public class AVRTimerControl : UserControl
+    {
+    }
+}
