@@ -578,14 +578,14 @@ namespace WinHeist.Forms
                 Component comp = ComponentRepository.GetComponentById(CurrentComponentId);
                 if (comp == null)
                 {
-                    // CurrentComponentId is assigned through the property, so its setter calls
-                    // PopulateControls and reloads the whole form from the new database row before
-                    // the price row below is added.
+                    // The default price row is added before CurrentComponentId is assigned through
+                    // the property, whose setter calls PopulateControls and reloads the whole form
+                    // (price area included) from the new database rows.
                     newId = ComponentRepository.AddComponent(0, nameTextBox.Text.Trim(), descriptionTextBox.Text, categoryId, catTitle, subCatId, subCatTitle, locId, locTitle, tbCompValue.Text, (int)countNumericUpDown.Value, (int)countAlertNumericUpDown.Value);
-                    CurrentComponentId = newId;
 
                     //Insert a default supplier
                     PriceRepository.AddPrice(1, "Default", newId, 1, string.Empty, string.Empty, 0, false);
+                    CurrentComponentId = newId;
                 }
                 else
                 {

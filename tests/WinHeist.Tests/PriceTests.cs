@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WinHeist.Controls;
+using WinHeist.DBAccess;
+using WinHeist.Forms;
+using WinHeist.Utils;
+using Xunit;
+
+namespace WinHeist.Tests
+{
+    public class PriceTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, Any).GetValue(o); }
+        static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
+
+        /// <summary>A stored component with its Default price, as the editor's SaveComponent leaves it.</summary>
+        static long NewComponent()
+        {
+            long id = MasterRepository.ComponentRepository.AddComponent(0, "R 470", "", 1, "Resistor", 1, "Carbon film", 1, "", "470", 5, 1);
+            MasterRepository.PriceRepository.AddPrice(1, "Default", id, 1, string.Empty, string.Empty, 0, false);
+            return id;
+        }
+
+        static DataRow PriceRow(long comp, long sup)
+        {
+            DataView dv = MasterRepository.PriceRepository.GetPriceByComponentAndSupplier(comp, sup);
+            return dv.Count > 0 ? dv[0].Row : null;
+        }
+
+        [Fact]
+        public void AcceptInThePriceDialogSavesThenUpdatesAndMovesThePreferredMark()
+        {
+            string path = TestDatabase.Open();
+            long comp = NewComponent();
+            using (PriceInputForm form = new PriceInputForm(comp, 1))
+            {
+                Call(form, "OnLoad", EventArgs.Empty);
+                PriceDialogControl dialog = Get<PriceDialogControl>(form, "priceDialogControl1");
+                DataRowView supplier = dialog.DataSource[1];
+                Assert.Equal("Parts House", supplier["Title"]);
+                // what choosing a supplier in the dialog's list hands on
+                dialog.SelectedIndex = 1;
+                dialog.SelectedItem = supplier;
+                dialog.SelectedText = "Parts House";
+                Call(form, "priceDialogControl1_OnSelectedIndexChangedEvent", dialog, new CustomEventArgs.OnSelectedIndexChangedEventArgs(1, supplier));
+                Assert.False(dialog.CheckBoxState);
+
+                dialog.PartNumber = "RC-470";
+                dialog.PartURL = "http://parts.example/rc-470";
+                Get<CurrencyTextBox>(dialog, "currencyTextBox1").Text = "12.50";
+                Call(Get<CustomCheckBox>(dialog, "customCheckBox1").Controls[0], "OnClick", EventArgs.Empty);
+                Assert.True(dialog.CheckBoxState);
+                Assert.True((bool)Call(form, "Save"));
+
+                dialog.Cost = 13.75M;
+                Assert.True((bool)Call(form, "Save"));
+            }
+
+            MasterRepository.Initialize(path);
+            DataRow row = PriceRow(comp, 2);
+            Assert.Equal(13.75M, Convert.ToDecimal(row["Cost"]));
+            Assert.Equal("{PN:RC-470},{LINK:http://parts.example/rc-470}", row["PartNumber"]);
+            Assert.Equal("Parts House", row["Title"]);
+            Assert.Equal(1L, Convert.ToInt64(row["ParentId"]));
+            Assert.Equal(0L, Convert.ToInt64(PriceRow(comp, 1)["ParentId"]));
+        }
+
+        [Fact]
+        public void DialogCostFollowsOnlyAValidAmount()
+        {
+            using (PriceDialogControl dialog = new PriceDialogControl())
+            {
+                CurrencyTextBox box = Get<CurrencyTextBox>(dialog, "currencyTextBox1");
+                box.Text = "12.50";
+                Assert.True(dialog.IsValid);
+                Assert.Equal(12.50M, dialog.Cost);
+                box.Text = "abc";
+                Assert.False(dialog.IsValid);
+                Assert.Equal(12.50M, dialog.Cost);
+            }
+        }
+
+        [Theory]
+        [InlineData("12.50", true)]
+        [InlineData("1,234.50", true)]
+        [InlineData("abc", false)]
+        [InlineData("-1", false)]
+        [InlineData("", false)]
+        public void CurrencyTextBoxTellsAMoneyAmount(string text, bool valid)
+        {
+            using (CurrencyTextBox box = new CurrencyTextBox())
+            {
+                box.Text = "x";
+                box.Text = text;
+                Assert.Equal(valid, box.IsValid);
+            }
+        }
+
+        [Theory]
+        [InlineData("RC-470", "http://parts.example/a?b=1:2", "{PN:RC-470},{LINK:http://parts.example/a?b=1:2}")]
+        [InlineData("RC-470", "", "{PN:RC-470}")]
+        [InlineData("", "http://parts.example/a", "{LINK:http://parts.example/a}")]
+        [InlineData("", "", "")]
+        public void PartNumberFieldRoundTrip(string pn, string link, string field)
+        {
+            Assert.Equal(field, Helper.BuildPartNumberField(pn, link));
+            Dictionary<string, string> back = Helper.ProcessPartNumber(field);
+            Assert.Equal(pn, back.ContainsKey("PN") ? back["PN"] : "");
+            Assert.Equal(link, back.ContainsKey("LINK") ? back["LINK"] : "");
+            Assert.Equal((pn != "" ? 1 : 0) + (link != "" ? 1 : 0), back.Count);
+        }
+
+        [Fact]
+        public void OldStylePartNumberIsReadAsThePartNumber()
+        {
+            Dictionary<string, string> back = Helper.ProcessPartNumber("300-10190-00");
+            Assert.Equal("300-10190-00", Assert.Single(back).Value);
+            Assert.Equal("PN", Assert.Single(back).Key);
+        }
+
+        [Fact]
+        public void ResetPreferredClearsTheMarkAndDefaultTakesItBack()
+        {
+            string path = TestDatabase.Open();
+            long comp = NewComponent();
+            MasterRepository.PriceRepository.ResetPreferredValues(comp);
+            Assert.Empty(MasterRepository.PriceRepository.GetDefaultPriceByComponent(comp));
+            MasterRepository.PriceRepository.AddPrice(1, "Parts House", comp, 2, "RC-470", "", 12.50M, true);
+            MasterRepository.PriceRepository.ResetPreferredValues(comp);
+            Assert.Empty(MasterRepository.PriceRepository.GetDefaultPriceByComponent(comp));
+
+            MasterRepository.PriceRepository.SetDefaultAsPreferredSupplier(comp);
+            MasterRepository.Initialize(path);
+            Assert.Equal("Default", MasterRepository.PriceRepository.GetDefaultPriceByComponent(comp)[0]["Title"]);
+            Assert.Equal(0L, Convert.ToInt64(PriceRow(comp, 2)["ParentId"]));
+        }
+
+        /// <summary>
+        /// The data DeleteItem decides on: Default refuses (CanDelete false); after a price is
+        /// deleted, Default becomes preferred only when no preferred price is left.
+        /// </summary>
+        [Theory]
+        [InlineData(true, "Default")]
+        [InlineData(false, "Circuit Supply")]
+        public void DeletingAPrice(bool deletePreferred, string preferredAfter)
+        {
+            TestDatabase.Open();
+            long comp = NewComponent();
+            DBPriceRepository prices = MasterRepository.PriceRepository;
+            Assert.False(bool.Parse(PriceRow(comp, 1)["CanDelete"].ToString()));
+            prices.ResetPreferredValues(comp);
+            prices.AddPrice(deletePreferred ? 1 : 0, "Parts House", comp, 2, "RC-470", "", 12.50M, true);
+            prices.AddPrice(deletePreferred ? 0 : 1, "Circuit Supply", comp, 3, "", "", 11M, true);
+            DataRow row = PriceRow(comp, 2);
+            Assert.True(bool.Parse(row["CanDelete"].ToString()));
+
+            prices.DeleteRecordById(Convert.ToInt64(row["ObjectId"]));
+            if (prices.GetDefaultPriceByComponent(comp).Count == 0)
+            {
+                prices.SetDefaultAsPreferredSupplier(comp);
+            }
+            Assert.Null(PriceRow(comp, 2));
+            Assert.Equal(preferredAfter, Assert.Single(prices.GetDefaultPriceByComponent(comp).Cast<DataRowView>())["Title"]);
+        }
+    }
+}
