@@ -123,8 +123,8 @@ namespace AVRTimerPlugin.Classes
             new ModusOperandi("Fast PWM, 8-bit TOP=0xFF", true, 255, 1, 0),
             new ModusOperandi("Fast PWM, 9-bit TOP=0x1FF", true, 511, 1, 0),
             new ModusOperandi("Fast PWM, 10-bit TOP=0x3FF", true, 1023, 1, 0),
-            new ModusOperandi("Phase and Freq. Correct, TOP=ICR", false, 65535, 4, 2),
-            new ModusOperandi("Phase and Freq. Correct, TOP=OCRn", false, 65535, 4, 2),
+            new ModusOperandi("Phase and Freq. Correct, TOP=ICR", false, 65535, 2, 2),
+            new ModusOperandi("Phase and Freq. Correct, TOP=OCRn", false, 65535, 2, 2),
             new ModusOperandi("Phase Correct, TOP=ICR", false, 65535, 2, 2),
             new ModusOperandi("Phase Correct, TOP=OCRn", false, 65535, 2, 2),
             new ModusOperandi("Clear on Compare, TOP=ICR", false, 65535, 1, 1),
@@ -295,9 +295,9 @@ namespace AVRTimerPlugin.Classes
         public int Equation_OCR_2(int ps, double freq)
         {
             double f = (double)CPUFrequency * 1000000;
-            // This is the reverse of Equation_2 with the -1 of Equation_1. For example, 16 MHz, /8
-            // and 1000 Hz give 16e6 / 16000 - 1 = 999, cut to an int.
-            double value = (f / (2.0 * freq * ps)) - 1;
+            // This is the reverse of Equation_2. For example, 16 MHz, /8 and 1000 Hz give 16e6 /
+            // 16000 = 1000, cut to an int.
+            double value = f / (2.0 * freq * ps);
             return (int)value;
         }
 

@@ -161,7 +161,7 @@ namespace AVRTimerPlugin.Controls
 		}
 
 		[Category("Custom"), Description("TextBox Name")]
-		public string Name
+		public new string Name
 		{
 			get
 			{
