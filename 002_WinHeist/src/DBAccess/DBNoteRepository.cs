@@ -48,9 +48,13 @@ namespace WinHeist.DBAccess
             return AuxView;
         }
 
+        /// <summary>
+        /// The notes of a Guid record such as an order; the Note table has neither a Guid parent
+        /// nor a context, so these are kept in the orders' db4o file.
+        /// </summary>
         public System.Collections.Generic.List<Note> GetNotesByParentIdAndContext(Guid pid, string context)
         {
-            return new System.Collections.Generic.List<Note>();
+            return MasterRepository.OrderNoteRepository.GetNotesByParentIdAndContext(pid, context);
         }
 
         public int GetNoteCountByParentId(Int64 pid)

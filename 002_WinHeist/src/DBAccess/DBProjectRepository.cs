@@ -16,7 +16,7 @@ namespace WinHeist.DBAccess
 {
   /// <summary>
   /// Repository for Project records, reading and writing through the db container set up by
-  /// DBRepositoryBase.
+  /// DB4oRepositoryBase.
   /// </summary>
   public class DBProjectRepository : DB4oRepositoryBase
   {

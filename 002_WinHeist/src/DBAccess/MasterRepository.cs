@@ -33,6 +33,7 @@ namespace WinHeist.DBAccess
         private static DBOrderStatusRepository _orderStatusRepository;
         private static DBProjectRepository _projectRepository;
         private static DBProjectItemRepository _projectItemRepository;
+        private static DBOrderNoteRepository _orderNoteRepository;
 
         public static DBOrderRepository OrderRepository
         {
@@ -53,6 +54,10 @@ namespace WinHeist.DBAccess
         public static DBProjectItemRepository ProjectItemRepository
         {
             get { return _projectItemRepository ?? (_projectItemRepository = new DBProjectItemRepository(_orderFile, true)); }
+        }
+        public static DBOrderNoteRepository OrderNoteRepository
+        {
+            get { return _orderNoteRepository ?? (_orderNoteRepository = new DBOrderNoteRepository(_orderFile, true)); }
         }
 
         /// <summary>
@@ -135,6 +140,7 @@ namespace WinHeist.DBAccess
             _orderStatusRepository = null;
             _projectRepository = null;
             _projectItemRepository = null;
+            _orderNoteRepository = null;
             _repositories.Clear();
             if (_connection != null)
                 _connection.Dispose();
