@@ -161,14 +161,19 @@ namespace WinHeist.DBAccess
             using (SQLiteCommand command = new SQLiteCommand(sql, _connection))
             using (SQLiteDataReader reader = command.ExecuteReader())
             {
-                table.Load(reader);
+                if (table.Columns.Count == 0)
+                {
+                    for (int i = 0; i < reader.FieldCount; i++)
+                        table.Columns.Add(reader.GetName(i), reader.GetFieldType(i));
+                }
+                object[] values = new object[reader.FieldCount];
+                while (reader.Read())
+                {
+                    reader.GetValues(values);
+                    table.Rows.Add(values);
+                }
             }
-            foreach (DataColumn column in table.Columns)
-            {
-                column.ReadOnly = false;
-                column.AllowDBNull = true;
-                column.MaxLength = -1;
-            }
+            table.AcceptChanges();
             table.PrimaryKey = new DataColumn[] { table.Columns["ObjectId"] };
         }
 
