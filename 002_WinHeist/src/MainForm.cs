@@ -133,6 +133,7 @@ namespace WinHeist
                         if (MasterRepository.Initialize(fullpath))
                         {
                             BindControls(0);
+                            RunWorker();
                         }
                     }
                     catch (System.Exception e)
@@ -171,7 +172,7 @@ namespace WinHeist
                     if (MasterRepository.Initialize(path))
                     {
                         BindControls(0);
-                        backgroundWorker1.RunWorkerAsync();
+                        RunWorker();
                         success = true;
                     }
                 }
@@ -239,7 +240,7 @@ namespace WinHeist
                 }
                 ExpandCalcArea(ControlOnDisplay.none);
                 PluginInit();
-                backgroundWorker1.RunWorkerAsync();
+                RunWorker();
         }
 
         private void MainForm_SizeChanged(object sender, EventArgs e)
@@ -278,7 +279,7 @@ namespace WinHeist
             // Rebinding replaces the data source, so the worker is rerun to restore icons, colours
             // and counts.
             BindControls(e.ComponentID);
-            backgroundWorker1.RunWorkerAsync();
+            RunWorker();
         }
 
         private void frmComponentInput_FormClosedNotification(object sender, EventArgs e)
@@ -381,7 +382,7 @@ namespace WinHeist
                     }
                     else
                         BindControls(false);
-                    backgroundWorker1.RunWorkerAsync();
+                    RunWorker();
                     break;
                 case "tsmiCalculator":
                     Process.Start(@"calc");
@@ -501,7 +502,7 @@ namespace WinHeist
                         MasterRepository.NoteRepository.DeleteAllRecordsByParentId(co.ObjectId);
                         MasterRepository.DeleteComponent(co.ObjectId);
                         BindControls(0);
-                        backgroundWorker1.RunWorkerAsync();
+                        RunWorker();
                     }
                 }
                 else
@@ -694,6 +695,18 @@ namespace WinHeist
         #endregion
 
         #region BACKGROUND_WORKER
+        /// <summary>
+        /// RunWorkerAsync throws while the worker is busy, so a request then only marks the rerun
+        /// that RunWorkerCompleted starts.
+        /// </summary>
+        private void RunWorker()
+        {
+            if (backgroundWorker1.IsBusy)
+                _workQueued = true;
+            else
+                backgroundWorker1.RunWorkerAsync();
+        }
+
         void UpdateUI(int itemCnt, int alarmCnt)
         {
             // DoWork calls this off the UI thread. BeginInvoke posts the update without blocking
@@ -719,9 +732,9 @@ namespace WinHeist
             int itmCnt = 0;
             int almCnt = 0;
 
-            // Requests are coalesced: while a pass is marked active, a new call only sets
-            // _workQueued and returns, so any number of requests during one pass lead to a single
-            // rerun.
+            // Requests are coalesced by RunWorker: while the worker is busy, a request only sets
+            // _workQueued, so any number of requests during one pass lead to a single rerun,
+            // which RunWorkerCompleted starts.
             if (_threadActive)
             {
                 _workQueued = true;
@@ -740,9 +753,14 @@ namespace WinHeist
                 //Level 1 indicates an attachment is present
                 if (co.AttachmentCount > 0)
                 {
-                    // Rows without attachments keep the column's Blank image, which CellMouseEnter
-                    // treats as having no datasheet.
                     dataGridView1.Rows[i].Cells["datasheetCol"].Value = Resources.Lookup1;
+                }
+                else
+                {
+                    // Rows without attachments get the column's Blank image, which CellMouseEnter
+                    // treats as having no datasheet. Mono leaves such a cell's Value null rather
+                    // than falling back to the column's Image, so it is set here.
+                    dataGridView1.Rows[i].Cells["datasheetCol"].Value = Resources.Blank;
                 }
 
                 //Level 2 indicates that a sublevel component needs to be reordered
@@ -783,7 +801,7 @@ namespace WinHeist
         {
             // Filtering rebuilds the visible rows as well, so icons, alarm colours and the status
             // counts are recomputed for the rows now shown.
-            backgroundWorker1.RunWorkerAsync();
+            RunWorker();
 
         }
 
@@ -791,7 +809,7 @@ namespace WinHeist
         {
             // Sorting rebuilds the grid rows and drops the datasheet icons and alarm colours the
             // worker set, so the pass is run again.
-            backgroundWorker1.RunWorkerAsync();
+            RunWorker();
         }
 
         private void btnHome_Click(object sender, EventArgs e)

@@ -1,12 +1,25 @@
-using System.Linq;
 using System.Data;
+using System.IO;
+using System.Linq;
 using WinHeist.DBAccess;
+using WinHeist.Utils;
 using Xunit;
 
 namespace WinHeist.Tests
 {
     public class MasterRepositoryTests
     {
+        private static long AddPart(string title, int count, int alert)
+        {
+            return MasterRepository.ComponentRepository.AddComponent(0, title, "", 1, "Resistor", 2, "Metal film", 1, "", "10k", count, alert);
+        }
+
+        private static string[] Titles(DataView view)
+        {
+            return view.Cast<DataRowView>().Select(r => r["Title"].ToString()).OrderBy(t => t).ToArray();
+        }
+
+        // Job 1: the first start creates the file and seeds it from WinHeistConfig.xml.
         [Fact]
         public void NewDatabaseIsSeededFromTheConfigFile()
         {
@@ -14,7 +27,90 @@ namespace WinHeist.Tests
             Assert.Equal("Default", MasterRepository.SupplierRepository.GetSupplierById(1).Title);
             Assert.Equal("Resistor", MasterRepository.CategoryRepository.GetCategoryById(1).Title);
             Assert.Contains("Carbon film", MasterRepository.SubCategoryRepository.GetSubCategoriesByParentId(1).Cast<DataRowView>().Select(r => r["Title"].ToString()));
-            Assert.Single(MasterRepository.LocationRepository.GetAllRecords());
+            DataRowView root = MasterRepository.LocationRepository.GetAllRecords().Cast<DataRowView>().Single();
+            Assert.Equal(string.Empty, root["Title"]);
+            Assert.False((bool)root["CanDelete"]);
+        }
+
+        // Jobs 1 and 2: a later start or Open reopens a file with its parts; New starts an empty one.
+        [Fact]
+        public void ReopeningAFileKeepsItsPartsAndANewFileStartsEmpty()
+        {
+            string path = TestDatabase.Open();
+            long id = AddPart("R 10k", 100, 10);
+
+            Assert.True(MasterRepository.Initialize(Path.Combine(TestDatabase.NewFolder(), "other.db")));
+            Assert.Empty(MasterRepository.ComponentRepository.GetAllRecords());
+
+            Assert.True(MasterRepository.Initialize(path));
+            Assert.Equal("R 10k", MasterRepository.ComponentRepository.GetComponentById(id).Title);
+            Assert.Equal(3, MasterRepository.SupplierRepository.GetAllRecords().Count);
+        }
+
+        // Job 3: the grid's rows carry the joined titles and the attachment count.
+        [Fact]
+        public void GridRowsCarryCategorySubcategoryLocationAndAttachmentCount()
+        {
+            string path = TestDatabase.Open();
+            long drawer = MasterRepository.LocationRepository.AddLocation("Drawer A", 1, true);
+            long id = MasterRepository.ComponentRepository.AddComponent(0, "C 1", "", 1, "Resistor", 2, "Metal film", drawer, "Drawer A", "1k", 4, 1);
+            MasterRepository.AttachmentRepository.AddAttachment(id, "Datasheet", "/tmp/c1.pdf");
+
+            Assert.True(MasterRepository.Initialize(path));
+            DataRowView row = MasterRepository.ComponentRepository.GetAllRecords()[0];
+            Assert.Equal(new object[] { "Resistor", "Metal film", "Drawer A", 1L },
+                new[] { row["CategoryStr"], row["SubCategoryStr"], row["LocationStr"], row["AttachmentCount"] });
+        }
+
+        [Fact]
+        public void AlarmedPartsAreThoseAtOrBelowTheirAlertCount()
+        {
+            TestDatabase.Open();
+            AddPart("below", 3, 5);
+            AddPart("equal", 5, 5);
+            AddPart("above", 6, 5);
+            AddPart("zero", 0, 0);
+
+            Assert.Equal(new[] { "below", "equal", "zero" }, Titles(MasterRepository.ComponentRepository.GetAllAlarmed()));
+            Assert.Equal(4, MasterRepository.ComponentRepository.GetAllRecords().Count);
+        }
+
+        [Fact]
+        public void UpgradeStepsRunOnceWhenTheStoredVersionDiffers()
+        {
+            string path = TestDatabase.Open();
+            long part = AddPart("R 1", 1, 0);
+            long price = MasterRepository.PriceRepository.AddPrice(0, "Default", part, 1, "", "", 1.5m, true);
+
+            RegisterAccess.SetRegistryValue("UpdateVersion", "0.0.0.1");
+            Assert.True(MasterRepository.Initialize(path));
+            Assert.Equal(1, MasterRepository.PriceRepository.GetPriceById(price).ParentId);
+            Assert.Equal(typeof(MasterRepository).Assembly.GetName().Version.ToString(), RegisterAccess.UpdateVersion);
+
+            MasterRepository.PriceRepository.ResetPreferredValues(part);
+            Assert.True(MasterRepository.Initialize(path));
+            Assert.Equal(0, MasterRepository.PriceRepository.GetPriceById(price).ParentId);
+        }
+
+        [Fact]
+        public void DeleteComponentRemovesItFromMemoryAndFromTheFile()
+        {
+            string path = TestDatabase.Open();
+            long gone = AddPart("gone", 1, 0);
+            AddPart("kept", 1, 0);
+
+            MasterRepository.DeleteComponent(gone);
+            Assert.Null(MasterRepository.ComponentRepository.GetComponentById(gone));
+            Assert.True(MasterRepository.Initialize(path));
+            Assert.Equal(new[] { "kept" }, Titles(MasterRepository.ComponentRepository.GetAllRecords()));
+        }
+
+        [Fact]
+        public void InitializeRefusesAFileThatIsNoDatabase()
+        {
+            string path = Path.Combine(TestDatabase.NewFolder(), "notes.txt");
+            File.WriteAllText(path, "A shopping list, not a WinHeist database.");
+            Assert.False(MasterRepository.Initialize(path));
         }
     }
 }

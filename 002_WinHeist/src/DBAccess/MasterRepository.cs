@@ -124,7 +124,7 @@ namespace WinHeist.DBAccess
             }
             foreach (supplierAdd sup in ConfigAccess.SupplierItems ?? new supplierAdd[0])
                 SupplierRepository.AddSupplier(sup.Title, sup.Address ?? string.Empty, sup.Phone ?? string.Empty, sup.Url ?? string.Empty, sup.Title != "Default");
-            LocationRepository.AddLocation(string.Empty, false);
+            LocationRepository.AddLocation(string.Empty, 0, false);
         }
 
         private static void Close()
