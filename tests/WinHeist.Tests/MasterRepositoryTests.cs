@@ -105,6 +105,19 @@ namespace WinHeist.Tests
             Assert.Equal(new[] { "kept" }, Titles(MasterRepository.ComponentRepository.GetAllRecords()));
         }
 
+        // The fill query leaves the titles of a missing subcategory and location empty.
+        [Fact]
+        public void APartWithoutSubcategoryOrLocationComesBackAfterReopening()
+        {
+            string path = TestDatabase.Open();
+            long id = MasterRepository.ComponentRepository.AddComponent(0, "C1", "cap", 2, "Capacitor", 0, "", 0, "", "100n", 5, 1);
+
+            Assert.True(MasterRepository.Initialize(path));
+            Model.Component part = MasterRepository.ComponentRepository.GetComponentById(id);
+            Assert.Equal("Capacitor", part.CategoryStr);
+            Assert.Equal(string.Empty, part.SubcategoryStr);
+        }
+
         [Fact]
         public void InitializeRefusesAFileThatIsNoDatabase()
         {
