@@ -114,7 +114,7 @@ namespace WinHeist.Utils
             {
                 // Below 1 ohm two significant digits are kept by scaling by 100 and using
                 // multiplier index 11, e.g. 0.47 gives 47 and bands 4, 7, 11.
-                workindex = (int)(value * 100);
+                workindex = (int)Math.Round(value * 100, 6);
                 rb.BandIndexes[2] = 11;
                 supress = true;
             }
@@ -122,13 +122,13 @@ namespace WinHeist.Utils
             {
                 // From 1 up to 10 the value is scaled by 10 with multiplier index 10, e.g. 4.7
                 // gives 47 and bands 4, 7, 10.
-                workindex = (int)(value * 10);
+                workindex = (int)Math.Round(value * 10, 6);
                 rb.BandIndexes[2] = 10;
                 supress = true;
             }
             else
             {
-                workindex = (int)value;
+                workindex = (int)Math.Round(value, 6);
             }
             char[] wiarray = workindex.ToString().ToCharArray();
             // Only two significant digits fit in the bands, so later digits are zeroed and counted
