@@ -52,7 +52,7 @@ namespace WinHeist.Tests
         public void GridRowsCarryCategorySubcategoryLocationAndAttachmentCount()
         {
             string path = TestDatabase.Open();
-            long drawer = MasterRepository.LocationRepository.AddLocation("Drawer A", 1, true);
+            long drawer = MasterRepository.LocationRepository.AddLocation("Drawer A", 0, true);
             long id = MasterRepository.ComponentRepository.AddComponent(0, "C 1", "", 1, "Resistor", 2, "Metal film", drawer, "Drawer A", "1k", 4, 1);
             MasterRepository.AttachmentRepository.AddAttachment(id, "Datasheet", "/tmp/c1.pdf");
 
