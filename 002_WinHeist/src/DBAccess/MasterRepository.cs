@@ -33,6 +33,7 @@ namespace WinHeist.DBAccess
         private static DBOrderStatusRepository _orderStatusRepository;
         private static DBProjectRepository _projectRepository;
         private static DBProjectItemRepository _projectItemRepository;
+        private static DBOrderNoteRepository _orderNoteRepository;
 
         public static DBOrderRepository OrderRepository
         {
@@ -53,6 +54,10 @@ namespace WinHeist.DBAccess
         public static DBProjectItemRepository ProjectItemRepository
         {
             get { return _projectItemRepository ?? (_projectItemRepository = new DBProjectItemRepository(_orderFile, true)); }
+        }
+        public static DBOrderNoteRepository OrderNoteRepository
+        {
+            get { return _orderNoteRepository ?? (_orderNoteRepository = new DBOrderNoteRepository(_orderFile, true)); }
         }
 
         /// <summary>
@@ -124,7 +129,7 @@ namespace WinHeist.DBAccess
             }
             foreach (supplierAdd sup in ConfigAccess.SupplierItems ?? new supplierAdd[0])
                 SupplierRepository.AddSupplier(sup.Title, sup.Address ?? string.Empty, sup.Phone ?? string.Empty, sup.Url ?? string.Empty, sup.Title != "Default");
-            LocationRepository.AddLocation(string.Empty, false);
+            LocationRepository.AddLocation(string.Empty, 0, false);
         }
 
         private static void Close()
@@ -135,6 +140,7 @@ namespace WinHeist.DBAccess
             _orderStatusRepository = null;
             _projectRepository = null;
             _projectItemRepository = null;
+            _orderNoteRepository = null;
             _repositories.Clear();
             if (_connection != null)
                 _connection.Dispose();
@@ -155,14 +161,19 @@ namespace WinHeist.DBAccess
             using (SQLiteCommand command = new SQLiteCommand(sql, _connection))
             using (SQLiteDataReader reader = command.ExecuteReader())
             {
-                table.Load(reader);
+                if (table.Columns.Count == 0)
+                {
+                    for (int i = 0; i < reader.FieldCount; i++)
+                        table.Columns.Add(reader.GetName(i), reader.GetFieldType(i));
+                }
+                object[] values = new object[reader.FieldCount];
+                while (reader.Read())
+                {
+                    reader.GetValues(values);
+                    table.Rows.Add(values);
+                }
             }
-            foreach (DataColumn column in table.Columns)
-            {
-                column.ReadOnly = false;
-                column.AllowDBNull = true;
-                column.MaxLength = -1;
-            }
+            table.AcceptChanges();
             table.PrimaryKey = new DataColumn[] { table.Columns["ObjectId"] };
         }
 
