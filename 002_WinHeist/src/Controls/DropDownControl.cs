@@ -76,8 +76,10 @@ namespace WinHeist.Controls
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
-            // The list fills the space below the button.
-            listBox1.Height = Height - btnDropDown.Height;
+            // The list fills the space below the button when open. It keeps that height while
+            // closed (the control clips it): Mono scrolls a list that is only a few pixels high
+            // past its selected row, which would hide the first rows once it opens.
+            listBox1.Height = _dropDownHeight;
             listBox1.Width = Width;
             btnDropDown.Width = Width;
         }
@@ -94,7 +96,7 @@ namespace WinHeist.Controls
             timer1.Start();
         }
 
-        public void SetExtendState(bool extend)
+        public virtual void SetExtendState(bool extend)
         {
             if (extend)
             {

@@ -197,8 +197,10 @@ namespace WinHeist.Forms
                 {
                     subCategoryComboBox.DataSource = null;
                     long pid = long.Parse(drv.Row["ObjectId"].ToString());
-                    subCategoryComboBox.DataSource = SubCategoryRepository.GetSubCategoriesByParentId(pid);
+                    // DisplayMember goes first: setting DataSource to null cleared it, and binding
+                    // selects the first row by its Title.
                     subCategoryComboBox.DisplayMember = "Title";
+                    subCategoryComboBox.DataSource = SubCategoryRepository.GetSubCategoriesByParentId(pid);
 
                 }
                 
@@ -218,8 +220,8 @@ namespace WinHeist.Forms
             if ((action & BIND_ACTION.loc) == BIND_ACTION.loc|| action == BIND_ACTION.all)
             {
                 locationComboBox.DataSource = null;
-                locationComboBox.DataSource = LocationRepository.GetAllRecords();
                 locationComboBox.DisplayMember="Title";
+                locationComboBox.DataSource = LocationRepository.GetAllRecords();
             }
            
 
@@ -366,6 +368,9 @@ namespace WinHeist.Forms
             }
             else
             {
+                // A new record starts from empty values, also when an open form is retargeted
+                // from another component.
+                ResetForm();
                 //Select the first supplier
                 customComboBox1.SelectedIndex = 0;
             }
@@ -454,15 +459,16 @@ namespace WinHeist.Forms
             if (IsDirty)
             {
                 userFeedback = Helper.GetFeedback(Properties.Resources.ResourceManager.GetString("LoseWorkMsg", CultureInfo.CurrentUICulture), true);                
-                // Cancel aborts the action. Yes saves before continuing, and any other answer
-                // continues without saving.
+                // Cancel aborts the action. Yes saves before continuing (a refused save aborts
+                // too, so the input stays for correction), and any other answer continues
+                // without saving.
                 if (userFeedback == DialogResult.Cancel)
                 {
                     doNotProceed = true;
                 }
                 else if (userFeedback == DialogResult.Yes)
                 {                    
-                    SaveComponent();
+                    doNotProceed = !SaveComponent();
                 }
             }
             if (!doNotProceed)
