@@ -64,6 +64,8 @@ namespace WinHeist.Controls
                 _childIndex = -1;
             }
             base.SetExtendState(extend);
+            // The narrower button is painted again, so its arrow shows at its new right edge.
+            Invalidate(true);
         }
 
         #endregion Public Methods
