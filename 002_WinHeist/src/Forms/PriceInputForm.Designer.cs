@@ -85,7 +85,7 @@ namespace WinHeist.Forms
             this.priceDialogControl1.Location = new System.Drawing.Point(7, 9);
             this.priceDialogControl1.Name = "priceDialogControl1";
             this.priceDialogControl1.PartNumber = "";
-            this.priceDialogControl1.SelectedIndex = 0;
+            this.priceDialogControl1.SelectedIndex = -1;
             this.priceDialogControl1.SelectedItem = null;
             this.priceDialogControl1.SelectedText = "";
             this.priceDialogControl1.Size = new System.Drawing.Size(327, 249);
