@@ -72,6 +72,53 @@ namespace WinHeist.Tests
         }
 
         [Fact]
+        public void SaveAndContinueOnANewComponentShowsItsPreferredDefaultPrice()
+        {
+            TestDatabase.Open();
+            RegisterAccess.UsePricing = true;
+            using (ComponentInputForm form = new ComponentInputForm(0))
+            {
+                form.CurrentComponentId = 0;
+                form.Show();
+                Get<TextBox>(form, "tbCompValue").Text = "470";
+                Get<NumericUpDown>(form, "countNumericUpDown").Value = 5;
+                Get<NumericUpDown>(form, "countAlertNumericUpDown").Value = 1;
+                Get<TextBox>(form, "nameTextBox").Text = "R 470";
+                Get<ToolStripMenuItem>(form, "tsmiSaveAndContinue").PerformClick();
+
+                Assert.NotEqual(0, form.CurrentComponentId);
+                Assert.Equal("0.00", Get<Label>(form, "lblPrice").Text);
+                Assert.Equal(2, Get<Label>(form, "lblPreferredStatus").ImageIndex);
+            }
+        }
+
+        [Fact]
+        public void TheEditorShowsTheChosenSuppliersPrice()
+        {
+            TestDatabase.Open();
+            RegisterAccess.UsePricing = true;
+            long comp = NewComponent();
+            MasterRepository.PriceRepository.ResetPreferredValues(comp);
+            MasterRepository.PriceRepository.AddPrice(1, "Parts House", comp, 2, "RC-470", "http://parts.example/rc-470", 12.50M, true);
+            using (ComponentInputForm form = new ComponentInputForm(comp))
+            {
+                form.CurrentComponentId = comp;
+                form.Show();
+                CustomComboBox suppliers = Get<CustomComboBox>(form, "customComboBox1");
+                Label price = Get<Label>(form, "lblPrice"), badge = Get<Label>(form, "lblPreferredStatus");
+                Button link = Get<Button>(form, "btnPartNumberLink");
+
+                suppliers.SelectedIndex = 1;
+                Assert.Equal(new object[] { "12.50", "RC-470", true, "http://parts.example/rc-470", 2 },
+                    new object[] { price.Text, Get<Label>(form, "lblPartNumber").Text, link.Enabled, link.Tag, badge.ImageIndex });
+                suppliers.SelectedIndex = 0;
+                Assert.Equal(new object[] { "0.00", false, 1 }, new object[] { price.Text, link.Enabled, badge.ImageIndex });
+                suppliers.SelectedIndex = 2;
+                Assert.Equal(0, badge.ImageIndex);
+            }
+        }
+
+        [Fact]
         public void DialogCostFollowsOnlyAValidAmount()
         {
             using (PriceDialogControl dialog = new PriceDialogControl())
