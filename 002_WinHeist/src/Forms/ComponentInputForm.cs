@@ -914,13 +914,15 @@ namespace WinHeist.Forms
         private void CollapseGroupBox(bool state)
         {
             int collapseBy = 90;
-            if (state)
+            // Each call with the state already in place changes nothing, so the area collapses
+            // once and expands once however often PopulateControls runs.
+            if (state && !_isCollapsed)
             {
                 panel1.Location = new Point(panel1.Location.X, panel1.Location.Y - collapseBy);
                 this.Height -= collapseBy;
                 lblPrice.SendToBack();
             }
-            else if (_isCollapsed)
+            else if (!state && _isCollapsed)
             {
                 panel1.Location = new Point(panel1.Location.X, panel1.Location.Y + collapseBy);
                 this.Height += collapseBy;
