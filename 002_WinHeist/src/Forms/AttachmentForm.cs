@@ -108,6 +108,15 @@ namespace WinHeist.Forms
             }
         }
 
+        private void dataGridView1_SelectionChanged(object sender, EventArgs e)
+        {
+            if (dataGridView1.SelectedRows.Count > 0)
+            {
+                DataRowView drv = dataGridView1.SelectedRows[0].DataBoundItem as DataRowView;
+                _selectedAttachmentID = Int64.Parse(drv.Row["ObjectId"].ToString());
+            }
+        }
+
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             EditAttachment();
@@ -164,7 +173,7 @@ namespace WinHeist.Forms
                     // Update the number of Attachments in the parent Component object
                     int count = 0;
                     count = MasterRepository.AttachmentRepository.GetAttachmentCountByParentId(_currentComponentID);
-                    MasterRepository.ComponentRepository.UpdateComponentAttachmentCount(_currentComponentID, ++count);
+                    MasterRepository.ComponentRepository.UpdateComponentAttachmentCount(_currentComponentID, count);
 
                     // Refresh the view
                     LoadAttachments();
@@ -227,8 +236,6 @@ namespace WinHeist.Forms
                 // Update the number of Attachments in the parent Component object
                 int count = 0;
                 count = MasterRepository.AttachmentRepository.GetAttachmentCountByParentId(_currentComponentID);
-                if(--count < 0)
-                    count = 0;
                 MasterRepository.ComponentRepository.UpdateComponentAttachmentCount(
                     _currentComponentID, count);
                     
