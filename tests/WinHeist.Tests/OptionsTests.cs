@@ -71,5 +71,23 @@ namespace WinHeist.Tests
             Assert.Equal(value, reread.ShowNameColumn);
             Assert.Equal(value, reread.UsePricing);
         }
+
+        [Fact]
+        public void PriceAreaCollapsesOnceAndExpandsOnce()
+        {
+            TestDatabase.Open();
+            using (ComponentInputForm form = new ComponentInputForm())
+            {
+                int height = form.Height;
+                RegisterAccess.UsePricing = false;
+                form.CurrentComponentId = 0;
+                form.CurrentComponentId = 0;
+                Assert.Equal(height - 90, form.Height);
+                RegisterAccess.UsePricing = true;
+                form.CurrentComponentId = 0;
+                form.CurrentComponentId = 0;
+                Assert.Equal(height, form.Height);
+            }
+        }
     }
 }
