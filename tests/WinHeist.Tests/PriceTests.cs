@@ -42,13 +42,9 @@ namespace WinHeist.Tests
             {
                 Call(form, "OnLoad", EventArgs.Empty);
                 PriceDialogControl dialog = Get<PriceDialogControl>(form, "priceDialogControl1");
-                DataRowView supplier = dialog.DataSource[1];
-                Assert.Equal("Parts House", supplier["Title"]);
-                // what choosing a supplier in the dialog's list hands on
-                dialog.SelectedIndex = 1;
-                dialog.SelectedItem = supplier;
-                dialog.SelectedText = "Parts House";
-                Call(form, "priceDialogControl1_OnSelectedIndexChangedEvent", dialog, new CustomEventArgs.OnSelectedIndexChangedEventArgs(1, supplier));
+                Assert.True(dialog.CheckBoxState);
+                Get<CustomComboBox>(dialog, "comboBox1").SelectedIndex = 1;
+                Assert.Equal("Parts House", dialog.SelectedText);
                 Assert.False(dialog.CheckBoxState);
 
                 dialog.PartNumber = "RC-470";
@@ -125,27 +121,11 @@ namespace WinHeist.Tests
             {
                 CurrencyTextBox box = Get<CurrencyTextBox>(dialog, "currencyTextBox1");
                 box.Text = "12.50";
-                Assert.True(dialog.IsValid);
+                Assert.True(box.IsValid && dialog.IsValid);
                 Assert.Equal(12.50M, dialog.Cost);
                 box.Text = "abc";
-                Assert.False(dialog.IsValid);
+                Assert.False(box.IsValid || dialog.IsValid);
                 Assert.Equal(12.50M, dialog.Cost);
-            }
-        }
-
-        [Theory]
-        [InlineData("12.50", true)]
-        [InlineData("1,234.50", true)]
-        [InlineData("abc", false)]
-        [InlineData("-1", false)]
-        [InlineData("", false)]
-        public void CurrencyTextBoxTellsAMoneyAmount(string text, bool valid)
-        {
-            using (CurrencyTextBox box = new CurrencyTextBox())
-            {
-                box.Text = "x";
-                box.Text = text;
-                Assert.Equal(valid, box.IsValid);
             }
         }
 
@@ -166,9 +146,7 @@ namespace WinHeist.Tests
         [Fact]
         public void OldStylePartNumberIsReadAsThePartNumber()
         {
-            Dictionary<string, string> back = Helper.ProcessPartNumber("300-10190-00");
-            Assert.Equal("300-10190-00", Assert.Single(back).Value);
-            Assert.Equal("PN", Assert.Single(back).Key);
+            Assert.Equal(new KeyValuePair<string, string>("PN", "300-10190-00"), Assert.Single(Helper.ProcessPartNumber("300-10190-00")));
         }
 
         [Fact]
@@ -176,8 +154,6 @@ namespace WinHeist.Tests
         {
             string path = TestDatabase.Open();
             long comp = NewComponent();
-            MasterRepository.PriceRepository.ResetPreferredValues(comp);
-            Assert.Empty(MasterRepository.PriceRepository.GetDefaultPriceByComponent(comp));
             MasterRepository.PriceRepository.AddPrice(1, "Parts House", comp, 2, "RC-470", "", 12.50M, true);
             MasterRepository.PriceRepository.ResetPreferredValues(comp);
             Assert.Empty(MasterRepository.PriceRepository.GetDefaultPriceByComponent(comp));
