@@ -56,6 +56,11 @@ namespace WinHeist.Tests
 
                 dialog.Cost = 13.75M;
                 Assert.True((bool)Call(form, "Save"));
+
+                // Back on Default, which has neither, the fields no longer show Parts House's.
+                Get<CustomComboBox>(dialog, "comboBox1").SelectedIndex = 0;
+                Assert.Equal(string.Empty, dialog.PartNumber);
+                Assert.Equal(string.Empty, dialog.PartURL);
             }
 
             MasterRepository.Initialize(path);

@@ -160,9 +160,11 @@ namespace WinHeist.Forms
 
                     // onto the part number 
                     partInfo = Utils.Helper.ProcessPartNumber(p.PartNumber);
+                    priceDialogControl1.PartNumber = string.Empty;
+                    priceDialogControl1.PartURL = string.Empty;
 
                     // The stored part number holds a "PN" and a "LINK" entry. Other keys are
-                    // ignored, and an absent key leaves the control's previous value.
+                    // ignored, and an absent key leaves that field empty.
                     if (partInfo.Count > 0)
                     {
                         foreach (KeyValuePair<string, string> kv in partInfo)
@@ -192,6 +194,7 @@ namespace WinHeist.Forms
             if (!canUpdate)
             {
                 priceDialogControl1.PartNumber = string.Empty;
+                priceDialogControl1.PartURL = string.Empty;
                 priceDialogControl1.Cost = 0;
                 priceDialogControl1.CheckBoxState = false;
                 priceDialogControl1.SelectedIndex = index;
