@@ -386,7 +386,7 @@ namespace WinHeist
             // 
             // colName
             // 
-            this.colName.DataPropertyName = "title";
+            this.colName.DataPropertyName = "Title";
             this.colName.Frozen = true;
             resources.ApplyResources(this.colName, "colName");
             this.colName.Name = "colName";

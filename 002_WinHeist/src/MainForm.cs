@@ -233,7 +233,7 @@ namespace WinHeist
                 // click.
                 if (dataGridView1.Rows.Count > 0)
                 {
-                    dataGridView1.Rows[0].Selected = true;
+                    dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells["categoryCol"];
 
                     DataRowView dr = dataGridView1.SelectedRows[0].DataBoundItem as DataRowView;
                     CurrentComponentID = long.Parse(dr.Row["ObjectId"].ToString());
@@ -294,7 +294,7 @@ namespace WinHeist
             //When the input form closes, select the first row to make the update current component
             if (dataGridView1.Rows.Count > 0)
             {
-                dataGridView1.Rows[0].Selected = true;
+                dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells["categoryCol"];
                 DataRowView dr = dataGridView1.SelectedRows[0].DataBoundItem as DataRowView;
                 if (dr!=null)
                     CurrentComponentID = long.Parse(dr.Row["ObjectId"].ToString());
@@ -319,7 +319,7 @@ namespace WinHeist
                 // value.
                 if (dataGridView1.BindingContext[dataGridView1.DataSource].Count > 0)
                 {
-                    dataGridView1.Rows[0].Selected = true;
+                    dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells["categoryCol"];
                     DataRowView dr = dataGridView1.SelectedRows[0].DataBoundItem as DataRowView;
                     co = new Component(dr.Row);
                     cid = CurrentComponentID = co.ObjectId;
@@ -507,7 +507,8 @@ namespace WinHeist
                 }
                 else
                 {
-                    Helper.Alert(Resources.ResourceManager.GetString("NoSelectionErrorMsg", CultureInfo.CurrentUICulture));
+                    Helper.Alert(Helper.ResolveResource(Resources.ResourceManager.GetString("NoSelectionErrorMsg", CultureInfo.CurrentUICulture),
+                        "value", "Select a component first."));
                 }
             }
         }
@@ -800,7 +801,10 @@ namespace WinHeist
         private void dataGridFilterExtender1_AfterFiltersChanged(object sender, EventArgs e)
         {
             // Filtering rebuilds the visible rows as well, so icons, alarm colours and the status
-            // counts are recomputed for the rows now shown.
+            // counts are recomputed for the rows now shown. Edit and Remove then act on the row
+            // the grid highlights, or on none when no row is shown.
+            CurrentComponentID = 0;
+            dataGridView1_CellClick(sender, null);
             RunWorker();
 
         }
@@ -808,7 +812,8 @@ namespace WinHeist
         private void dataGridView1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Sorting rebuilds the grid rows and drops the datasheet icons and alarm colours the
-            // worker set, so the pass is run again.
+            // worker set, so the pass is run again. Edit and Remove follow the row it highlights.
+            dataGridView1_CellClick(sender, null);
             RunWorker();
         }
 
