@@ -167,14 +167,16 @@ namespace WinHeist
                     (openFileDialog1.CheckPathExists == true))
                 {
                     path = openFileDialog1.FileName;
-                    toolStripStatusLabel1.Text = path;
-                    RegisterAccess.DBPath = path;
                     if (MasterRepository.Initialize(path))
                     {
+                        toolStripStatusLabel1.Text = path;
+                        RegisterAccess.DBPath = path;
                         BindControls(0);
                         RunWorker();
                         success = true;
                     }
+                    else
+                        Helper.Alert(Resources.ResourceManager.GetString("DBOpenError", CultureInfo.CurrentUICulture) + path);
                 }
             }
             else
@@ -524,7 +526,14 @@ namespace WinHeist
                     aboutForm.Dispose();
                     break;
                 case "onlineHelpToolStripMenuItem":
-                    Process.Start("http://docs.example/HelpHostPage.aspx?id=100");
+                    try
+                    {
+                        Process.Start("http://docs.example/HelpHostPage.aspx?id=100");
+                    }
+                    catch (Exception ex)
+                    {
+                        Helper.Alert(ex.Message);
+                    }
                     break;
            }
         }

@@ -119,11 +119,17 @@ namespace WinHeist.Tests
         }
 
         [Fact]
-        public void InitializeRefusesAFileThatIsNoDatabase()
+        public void InitializeRefusesAFileThatIsNoDatabaseAndKeepsTheOpenOne()
         {
+            TestDatabase.Open();
+            long kept = AddPart("kept", 1, 0);
             string path = Path.Combine(TestDatabase.NewFolder(), "notes.txt");
             File.WriteAllText(path, "A shopping list, not a WinHeist database.");
             Assert.False(MasterRepository.Initialize(path));
+
+            long added = AddPart("added", 1, 0);
+            Assert.Equal(new[] { "added", "kept" }, Titles(MasterRepository.ComponentRepository.GetAllRecords()));
+            Assert.Equal("kept", MasterRepository.ComponentRepository.GetComponentById(kept).Title);
         }
     }
 }

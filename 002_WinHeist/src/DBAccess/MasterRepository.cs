@@ -66,20 +66,23 @@ namespace WinHeist.DBAccess
         /// </summary>
         public static bool Initialize(string path)
         {
-            Close();
             bool isNew = !File.Exists(path);
             Version version = Assembly.GetExecutingAssembly().GetName().Version;
+            SQLiteConnection connection = new SQLiteConnection("Data Source=" + path);
             try
             {
-                _connection = new SQLiteConnection("Data Source=" + path);
-                _connection.Open();
-                ExecuteScalar("SELECT COUNT(*) FROM sqlite_master");
+                connection.Open();
+                using (SQLiteCommand command = new SQLiteCommand("SELECT COUNT(*) FROM sqlite_master", connection))
+                    command.ExecuteScalar();
             }
             catch (Exception)
             {
-                Close();
+                // The database that is open stays open.
+                connection.Dispose();
                 return false;
             }
+            Close();
+            _connection = connection;
             _orderFile = Path.ChangeExtension(path, ".yap");
 
             CategoryRepository = new DBCategoryRepository("Category", true);

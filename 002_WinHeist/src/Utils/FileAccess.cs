@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace WinHeist.Utils
 {
     /// <summary>
-    /// Static helper that copies the database file into numbered backup slots beside it.
+    /// Static helper that copies the database file into numbered backup slots in the backup
+    /// folder of the options, or beside it.
     /// </summary>
     public static class FileAccess
     {
@@ -20,11 +21,13 @@ namespace WinHeist.Utils
             // If the database file is missing, no backup is made and no alert is shown.
             if (File.Exists(dbFilePath))
             {
+                // The backup folder of the options; without one, the backups lie beside the database.
+                string backupDir = RegisterAccess.BackupPath.Length > 0 ? RegisterAccess.BackupPath : Path.GetDirectoryName(dbFilePath);
                 // Tries slots 0 upward and stops at the first missing file; the do-while always
                 // checks slot 0, even when maxBackups is zero or less.
                 do
                 {
-                    backupFilePath = Path.GetDirectoryName(dbFilePath) + "\\winheist_" + index + ".bck";
+                    backupFilePath = backupDir + "\\winheist_" + index + ".bck";
                     if (!File.Exists(backupFilePath))
                     {
                         doesNotExistYet = true;
