@@ -41,6 +41,52 @@ namespace WinHeist.Tests
             }
         }
 
+        // Runs action and answers OK to the question it asks (Remove asks before deleting).
+        private static void AnswerOk(System.Action action)
+        {
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form asking = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (asking != null) { timer.Stop(); asking.DialogResult = DialogResult.OK; }
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        [Fact]
+        public void RemovingAMiddleAttachmentAndAFirstNoteThroughTheirForms()
+        {
+            string path = TestDatabase.Open();
+            long first, second;
+            long cid = AddComponentWithAttachments(out first, out second);
+            long third = MasterRepository.AttachmentRepository.AddAttachment(cid, "Photo", "/tmp/r1.jpg");
+            using (AttachmentForm form = new AttachmentForm(cid))
+            {
+                form.Show();
+                DataGridView grid = Find<DataGridView>(form, "dataGridView1");
+                grid.CurrentCell = grid.Rows[1].Cells["colPath"];
+                AnswerOk(() => Find<ToolStrip>(form, "toolStrip1").Items["tsbRemove"].PerformClick());
+                Assert.Equal(2, grid.Rows.Count);
+            }
+            MasterRepository.NoteRepository.AddNote(cid, "first", "a");
+            MasterRepository.NoteRepository.AddNote(cid, "second", "b");
+            using (NoteForm form = new NoteForm())
+            {
+                form.ComponentId = cid;
+                form.Show();
+                DataGridView grid = Find<DataGridView>(form, "dataGridView1");
+                grid.CurrentCell = grid.Rows[0].Cells["colTitle"];
+                AnswerOk(() => Find<Button>(form, "removeButton").PerformClick());
+            }
+            Assert.True(MasterRepository.Initialize(path));
+            Assert.Equal(2, MasterRepository.ComponentRepository.GetComponentById(cid).AttachmentCount);
+            Assert.Equal(new[] { first, third }, MasterRepository.AttachmentRepository.GetAttachmentsByParentId(cid).Cast<DataRowView>().Select(r => (long)r["ObjectId"]).OrderBy(i => i).ToArray());
+            Assert.Equal(new[] { "second" }, MasterRepository.NoteRepository.GetNotesByParentId(cid).Cast<DataRowView>().Select(r => r["Title"].ToString()).ToArray());
+        }
+
         [Fact]
         public void RemovingAttachmentsLeavesTheComponentCountAtWhatRemains()
         {

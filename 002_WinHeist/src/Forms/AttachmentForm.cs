@@ -73,14 +73,6 @@ namespace WinHeist.Forms
             LoadAttachments();
         }
 
-        protected override void OnSizeChanged(EventArgs e)
-        {
-            base.OnSizeChanged(e);
-            dataGridView1.Width = ClientRectangle.Width - 10;
-            dataGridView1.Height = ClientRectangle.Height - toolStrip1.Height-button1.Height - 10;
-            button1.Width = ClientRectangle.Width - 10;
-        }
-
         // Button-related methods
         private void button1_Click(object sender, EventArgs e)
         {
@@ -110,10 +102,20 @@ namespace WinHeist.Forms
 
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)
         {
-            if (dataGridView1.SelectedRows.Count > 0)
+            // While a row is being removed, Mono raises this for the row with no DataBoundItem left.
+            if (dataGridView1.SelectedRows.Count > 0 && dataGridView1.SelectedRows[0].DataBoundItem != null)
             {
                 DataRowView drv = dataGridView1.SelectedRows[0].DataBoundItem as DataRowView;
                 _selectedAttachmentID = Int64.Parse(drv.Row["ObjectId"].ToString());
+            }
+        }
+
+        private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            // Mono leaves the view cells' Value null rather than falling back to the column's Image.
+            if (e.ColumnIndex == colView.Index)
+            {
+                e.Value = colView.Image;
             }
         }
 

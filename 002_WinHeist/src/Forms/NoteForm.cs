@@ -33,7 +33,8 @@ namespace WinHeist.Forms
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)
         {
             _selectedNoteID = 0;
-            if (dataGridView1.SelectedRows.Count > 0)
+            // While a row is being removed, Mono raises this for the row with no DataBoundItem left.
+            if (dataGridView1.SelectedRows.Count > 0 && dataGridView1.SelectedRows[0].DataBoundItem != null)
             {
                 DataRowView drv = dataGridView1.SelectedRows[0].DataBoundItem as DataRowView;
                 _selectedNoteID = Int64.Parse(drv.Row["ObjectId"].ToString());
