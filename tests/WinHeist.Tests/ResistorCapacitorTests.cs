@@ -96,6 +96,11 @@ namespace WinHeist.Tests
                 value.Text = "4.7";
                 Field<Button>(cc, "btnValueToCode").PerformClick();
                 Assert.Equal("472", code.Text);
+
+                Field<ComboBox>(cc, "cbMultiplier").Text = "uF";
+                value.Text = "0.47";
+                Field<Button>(cc, "btnValueToCode").PerformClick();
+                Assert.Equal("474", code.Text);
                 form.Close();
             }
         }

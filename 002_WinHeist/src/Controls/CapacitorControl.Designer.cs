@@ -92,8 +92,6 @@ namespace WinHeist.Controls
             // 
             // tbValue
             // 
-            this.errorProvider2.SetIconAlignment(this.tbValue, System.Windows.Forms.ErrorIconAlignment.TopLeft);
-            this.errorProvider1.SetIconAlignment(this.tbValue, System.Windows.Forms.ErrorIconAlignment.TopLeft);
             this.tbValue.Location = new System.Drawing.Point(307, 24);
             this.tbValue.Name = "tbValue";
             this.tbValue.Size = new System.Drawing.Size(64, 20);
@@ -102,8 +100,6 @@ namespace WinHeist.Controls
             // 
             // tbCode
             // 
-            this.errorProvider2.SetIconAlignment(this.tbCode, System.Windows.Forms.ErrorIconAlignment.TopLeft);
-            this.errorProvider1.SetIconAlignment(this.tbCode, System.Windows.Forms.ErrorIconAlignment.TopLeft);
             this.tbCode.Location = new System.Drawing.Point(163, 24);
             this.tbCode.Name = "tbCode";
             this.tbCode.Size = new System.Drawing.Size(49, 20);

@@ -29,6 +29,13 @@ namespace WinHeist.Controls
         public CapacitorControl()
         {
             InitializeComponent();
+
+            // Set after InitializeComponent: under Mono, its font scaling moves error marks made
+            // before it a second time, which puts them under their boxes.
+            errorProvider2.SetIconAlignment(tbValue, ErrorIconAlignment.TopLeft);
+            errorProvider1.SetIconAlignment(tbValue, ErrorIconAlignment.TopLeft);
+            errorProvider2.SetIconAlignment(tbCode, ErrorIconAlignment.TopLeft);
+            errorProvider1.SetIconAlignment(tbCode, ErrorIconAlignment.TopLeft);
         }
 
         protected override void OnLoad(EventArgs e)
@@ -91,12 +98,11 @@ namespace WinHeist.Controls
             {
                 string val = tbValue.Text;
             
-                // Treats the value as having one decimal place: the point is removed and the
-                // divisor becomes 10.
+                // The divisor is 10 to the count of digits after the point, which is then removed.
                 if (val.Contains("."))
                 {
+                    n_denom = Math.Pow(10.0, val.Length - val.IndexOf('.') - 1);
                     val = r.Replace(val, "");
-                    n_denom = 10.0;
                 }
 
                 if (double.TryParse(val, out n))
