@@ -151,7 +151,7 @@ namespace WinHeist.Forms
                 dataGridView1.DataSource = MasterRepository.AttachmentRepository.GetAttachmentsByParentId(CurrentComponentID);
                 if (dataGridView1.Rows.Count > 0)
                 {
-                    dataGridView1.Rows[0].Selected = true;
+                    dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells["colTitle"];
                     DataRowView drv = dataGridView1.Rows[0].DataBoundItem as DataRowView;
                     _selectedAttachmentID = Int64.Parse(drv.Row["ObjectId"].ToString());
                 }
