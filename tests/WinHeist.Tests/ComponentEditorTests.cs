@@ -105,6 +105,24 @@ namespace WinHeist.Tests
         }
 
         [Fact]
+        public void SaveStoresTheCountsTypedIntoTheBoxes()
+        {
+            TestDatabase.Open();
+            Open(0);
+            long saved = 0;
+            _form.OnUpdateParent += (s, e) => saved = e.ComponentID;
+            Get<TextBox>("tbCompValue").Text = "NE555";
+            // What a keystroke that replaces the box's selected text does: its own text box changes.
+            Get<NumericUpDown>("countNumericUpDown").Controls.OfType<TextBox>().Single().Text = "8";
+            Get<NumericUpDown>("countAlertNumericUpDown").Controls.OfType<TextBox>().Single().Text = "2";
+
+            Get<SplitButton>("splitButton1").PerformClick();
+
+            Component c = MasterRepository.ComponentRepository.GetComponentById(saved);
+            Assert.Equal(new[] { 8, 2 }, new[] { c.Count, c.CountAlert });
+        }
+
+        [Fact]
         public void SaveAndNewStoresTheComponentAndLeavesAnEmptyEditor()
         {
             TestDatabase.Open();

@@ -141,8 +141,8 @@ namespace WinHeist.Controls
         private void btnDropDown_Paint(object sender, PaintEventArgs e)
         {
             Pen p = new Pen(Color.LightSlateGray);
-            e.Graphics.DrawImage(bitmapDownArrow, new Point(e.ClipRectangle.Right - 20, 5));
-            e.Graphics.DrawLine(p, e.ClipRectangle.Right - 22, e.ClipRectangle.Top + 5, e.ClipRectangle.Right - 22, e.ClipRectangle.Bottom - 5);
+            e.Graphics.DrawImage(bitmapDownArrow, new Point(btnDropDown.ClientRectangle.Right - 20, 5));
+            e.Graphics.DrawLine(p, btnDropDown.ClientRectangle.Right - 22, btnDropDown.ClientRectangle.Top + 5, btnDropDown.ClientRectangle.Right - 22, btnDropDown.ClientRectangle.Bottom - 5);
             p.Dispose();
             base.OnPaint(e);
         }

@@ -554,6 +554,10 @@ namespace WinHeist.Forms
 
             // Moving focus makes the control being edited leave before the values below are read.
             this.ActiveControl = nameTextBox;
+            // Mono's NumericUpDown can miss a typed number (the first keystroke after it showed a
+            // number set in code), so each count box takes the number it shows.
+            foreach (NumericUpDown box in new[] { countNumericUpDown, countAlertNumericUpDown })
+                typeof(UpDownBase).GetMethod("ValidateEditText", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, null);
             ok =  ValidateInput();
 
             if (ok)

@@ -203,8 +203,8 @@ namespace WinHeist.Forms
 
         private void priceDialogControl1_OnClickEvent(object sender, OnClickEventArgs e)
         {
-            // Only Save can set this false, so clear and remove always reach the success message.
-            bool sucess = true;
+            // Only a saved or deleted price reaches the success message.
+            bool sucess = false;
 
             switch (e.WhichButton) 
             {
@@ -219,7 +219,7 @@ namespace WinHeist.Forms
                     break;
 
                 case ButtonWho.remove :
-                    DeleteItem();
+                    sucess = DeleteItem();
 
                     break;
             }
@@ -235,7 +235,7 @@ namespace WinHeist.Forms
 
         }
 
-        private void DeleteItem()
+        private bool DeleteItem()
         {
             DataRowView dv = priceDialogControl1.SelectedItem as DataRowView;
 
@@ -270,6 +270,7 @@ namespace WinHeist.Forms
                                 DBAccess.MasterRepository.PriceRepository.SetDefaultAsPreferredSupplier(this.ComponentId);
                             }
                             priceDialogControl1.Clear();
+                            return true;
                         }
                     }
                     else
@@ -278,6 +279,7 @@ namespace WinHeist.Forms
                     }
                 }
             }
+            return false;
         }
 
         private void SetDirty(bool state)
