@@ -42,7 +42,7 @@ namespace WinHeist.Tests
         }
 
         // Runs action and answers OK to the question it asks (Remove asks before deleting).
-        private static void AnswerOk(System.Action action)
+        internal static void AnswerOk(System.Action action)
         {
             using (Timer timer = new Timer { Interval = 50 })
             {

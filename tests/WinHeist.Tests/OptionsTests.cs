@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using WinHeist.Forms;
 using WinHeist.Utils;
 using Xunit;
@@ -81,16 +80,11 @@ namespace WinHeist.Tests
             string path = TestDatabase.Open();
             RegisterAccess.DBPath = path;
             string folder = TestDatabase.NewFolder();
-            // The backup's message box is closed as soon as it shows.
-            Timer closer = new Timer { Interval = 50 };
-            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
-            closer.Start();
             _options.BackupPathName = folder;
-            Utils.FileAccess.CreateBackup();
-            Utils.FileAccess.CreateBackup();
+            AttachmentNoteTests.AnswerOk(Utils.FileAccess.CreateBackup);
+            AttachmentNoteTests.AnswerOk(Utils.FileAccess.CreateBackup);
             _options.BackupPathName = string.Empty;
-            Utils.FileAccess.CreateBackup();
-            closer.Dispose();
+            AttachmentNoteTests.AnswerOk(Utils.FileAccess.CreateBackup);
 
             Assert.Equal(new[] { "winheist_0.bck", "winheist_1.bck" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f));
             Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(path), "winheist_0.bck")));
