@@ -376,7 +376,8 @@ namespace WinHeist
                     break;
                 case "tsb_MAIN_ToggleAlarmed":
                     // The alarmed-only view is a toggle held only in memory. Each press rebinds
-                    // the grid and reruns the worker.
+                    // the grid and reruns the worker. Edit and Remove then act on the row the grid
+                    // highlights, or on none when no row is shown.
                     _toggledAlarmState = !_toggledAlarmState;
                     if (_toggledAlarmState)
                     {
@@ -384,6 +385,8 @@ namespace WinHeist
                     }
                     else
                         BindControls(false);
+                    CurrentComponentID = 0;
+                    dataGridView1_CellClick(sender, null);
                     RunWorker();
                     break;
                 case "tsmiCalculator":
@@ -503,6 +506,8 @@ namespace WinHeist
                         MasterRepository.AttachmentRepository.DeleteAllRecordsByParentId(co.ObjectId);
                         MasterRepository.NoteRepository.DeleteAllRecordsByParentId(co.ObjectId);
                         MasterRepository.DeleteComponent(co.ObjectId);
+                        // The grid then shows every component, so the toggle leaves the alarmed view.
+                        _toggledAlarmState = false;
                         BindControls(0);
                         RunWorker();
                     }
@@ -797,6 +802,8 @@ namespace WinHeist
             // The flag is cleared before the rerun check so the queued pass gets past the
             // _threadActive guard in DoWork.
             _threadActive = false;
+            // The pass set the row colours from its own thread; they show once the grid repaints.
+            dataGridView1.Invalidate();
             if (_workQueued)
             {
                 _workQueued = false;

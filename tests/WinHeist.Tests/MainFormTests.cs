@@ -25,7 +25,7 @@ namespace WinHeist.Tests
             string path = TestDatabase.Open();
             string[] titles = { "Resistor Carbon film 4.7K", "Capacitor Ceramic 100nF", "Semiconductor Diode 1N4148" };
             for (int i = 0; i < 3; i++)
-                _ids[i] = MasterRepository.ComponentRepository.AddComponent(0, titles[i], "", i + 1, "", 0, "", 1, "", "v" + i, 10, 1);
+                _ids[i] = MasterRepository.ComponentRepository.AddComponent(0, titles[i], "", i + 1, "", 0, "", 1, "", "v" + i, i == 2 ? 1 : 10, 1);
             RegisterAccess.DBPath = path;
             RegisterAccess.HasBeenConfigured = true;
             // The program reads its config file once, at its start.
@@ -79,6 +79,27 @@ namespace WinHeist.Tests
             Get<Dictionary<DataGridViewColumn, TextBox>>(extender.GetType(), extender, "_boxes")[grid.Columns["colName"]].Text = "Semi";
             Assert.Equal(1, grid.Rows.Count);
             Assert.Equal(_ids[2], Edit());
+        }
+
+        [Fact]
+        public void EditAndRemoveAfterTheAlarmedToggleActOnTheHighlightedRow()
+        {
+            DataGridView grid = Grid;
+            ToolStripButton alarmed = Get<ToolStripButton>(typeof(MainForm), _main, "tsb_MAIN_ToggleAlarmed");
+            grid.CurrentCell = grid.Rows[0].Cells["categoryCol"];
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
+            alarmed.PerformClick();
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal(_ids[2], Edit());
+
+            // Remove deletes the alarmed part; the grid then shows all rows and the next press
+            // shows the alarmed ones again, now none.
+            AttachmentNoteTests.AnswerOk(() => Get<ToolStripButton>(typeof(MainForm), _main, "tsb_COMP_Remove").PerformClick());
+            Assert.Null(MasterRepository.ComponentRepository.GetComponentById(_ids[2]));
+            Assert.Equal(2, grid.Rows.Count);
+            alarmed.PerformClick();
+            Assert.Equal(0, grid.Rows.Count);
         }
 
         [Fact]

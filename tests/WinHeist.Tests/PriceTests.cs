@@ -101,6 +101,7 @@ namespace WinHeist.Tests
             long comp = NewComponent();
             MasterRepository.PriceRepository.ResetPreferredValues(comp);
             MasterRepository.PriceRepository.AddPrice(1, "Parts House", comp, 2, "RC-470", "http://parts.example/rc-470", 12.50M, true);
+            MasterRepository.PriceRepository.UpdatePrice(Convert.ToInt64(PriceRow(comp, 1)["ObjectId"]), 0, comp, 1, "Default", "", "", 0.30M);
             using (ComponentInputForm form = new ComponentInputForm(comp))
             {
                 form.CurrentComponentId = comp;
@@ -113,7 +114,8 @@ namespace WinHeist.Tests
                 Assert.Equal(new object[] { "12.50", "RC-470", true, "http://parts.example/rc-470", 2 },
                     new object[] { price.Text, Get<Label>(form, "lblPartNumber").Text, link.Enabled, link.Tag, badge.ImageIndex });
                 suppliers.SelectedIndex = 0;
-                Assert.Equal(new object[] { "0.00", false, 1 }, new object[] { price.Text, link.Enabled, badge.ImageIndex });
+                // A price with a cost and no part number shows its cost.
+                Assert.Equal(new object[] { "0.30", "None", false, 1 }, new object[] { price.Text, Get<Label>(form, "lblPartNumber").Text, link.Enabled, badge.ImageIndex });
                 suppliers.SelectedIndex = 2;
                 Assert.Equal(0, badge.ImageIndex);
             }

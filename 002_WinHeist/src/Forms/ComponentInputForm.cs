@@ -300,12 +300,13 @@ namespace WinHeist.Forms
                     //data view count is not > 0 mark for initialization
                     partNumberOk = false;                
                 }
-                // With no price row, or no part number data, the labels fall back to their
-                // resource defaults.
+                // With no price row, or no part number data, the part number label falls back to
+                // its resource default; the cost does so only when there is no price row.
                 if (!partNumberOk)
                 {
                     //Initialize missing PartNumber information                
-                    lblPrice.Text = Properties.Resources.ResourceManager.GetString("PriceCostDefault", CultureInfo.CurrentUICulture);
+                    if (price == null)
+                        lblPrice.Text = Properties.Resources.ResourceManager.GetString("PriceCostDefault", CultureInfo.CurrentUICulture);
                     lblPartNumber.Text = Properties.Resources.ResourceManager.GetString("PartNumberDefault", CultureInfo.CurrentCulture);
                     //Disable Link button
                     btnPartNumberLink.Enabled = false;
