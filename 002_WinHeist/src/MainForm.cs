@@ -126,21 +126,23 @@ namespace WinHeist
                 if (frmNewDB.ShowDialog() == DialogResult.OK)
                 {
                     fullpath = frmNewDB.FullPath;
-                    toolStripStatusLabel1.Text = fullpath;
-                    RegisterAccess.DBPath = fullpath;
                     try
                     {
                         if (MasterRepository.Initialize(fullpath))
                         {
+                            toolStripStatusLabel1.Text = fullpath;
+                            RegisterAccess.DBPath = fullpath;
                             BindControls(0);
                             RunWorker();
+                            success = true;
                         }
+                        else
+                            Helper.Alert(Resources.ResourceManager.GetString("DBCreateError", CultureInfo.CurrentUICulture) + fullpath);
                     }
                     catch (System.Exception e)
                     {
                         Helper.Alert(Resources.ResourceManager.GetString("DBCreateError", CultureInfo.CurrentUICulture) + e.Message);
                     }
-                    success = true;
                }
             }
             catch
@@ -217,18 +219,21 @@ namespace WinHeist
                 if (!ConfigAccess.Initialize())
                 {
                     Application.Exit();
+                    return;
                 }
                 UpdateConfigSettings();
                 MainForm.InitializeDBReturnCode ret = InitializeDB();
                 if (ret== InitializeDBReturnCode.abort)
                 {
                     Application.Exit();
+                    return;
                 }
 
                 if (RegisterAccess.HasBeenConfigured == false)
                 {
                     Helper.Alert(Resources.ResourceManager.GetString("FatalError", CultureInfo.CurrentUICulture));
                     Application.Exit();
+                    return;
                 }
 
                 // The first row becomes current at start, so Edit and Remove act on it before any
@@ -724,8 +729,8 @@ namespace WinHeist
 
         void UpdateUI(int itemCnt, int alarmCnt)
         {
-            // DoWork calls this off the UI thread. BeginInvoke posts the update without blocking
-            // the worker, and the posted call then takes the direct path below.
+            // Off the UI thread, BeginInvoke posts the update without blocking the caller, and
+            // the posted call then takes the direct path below.
             if (InvokeRequired)
             {
                 BeginInvoke(new UpdateUIDelegate((itmCnt, almCnt) =>
@@ -746,6 +751,13 @@ namespace WinHeist
             Component co = null;
             int itmCnt = 0;
             int almCnt = 0;
+
+            // The grid belongs to the UI thread, so the worker runs the pass there.
+            if (InvokeRequired)
+            {
+                Invoke(new System.ComponentModel.DoWorkEventHandler(backgroundWorker1_DoWork), sender, e);
+                return;
+            }
 
             // Requests are coalesced by RunWorker: while the worker is busy, a request only sets
             // _workQueued, so any number of requests during one pass lead to a single rerun,
@@ -802,7 +814,7 @@ namespace WinHeist
             // The flag is cleared before the rerun check so the queued pass gets past the
             // _threadActive guard in DoWork.
             _threadActive = false;
-            // The pass set the row colours from its own thread; they show once the grid repaints.
+            // The pass set the row colours; they show once the grid repaints.
             dataGridView1.Invalidate();
             if (_workQueued)
             {

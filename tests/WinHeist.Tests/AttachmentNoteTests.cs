@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -44,16 +45,28 @@ namespace WinHeist.Tests
         // Runs action and answers OK to the question it asks (Remove asks before deleting).
         internal static void AnswerOk(System.Action action)
         {
+            Answer(action);
+        }
+
+        // Runs action and answers each modal form it opens in turn: the next of answers fills it in,
+        // then it closes with OK unless the answer gave a result. Returns how many were opened.
+        internal static int Answer(System.Action action, params System.Action<Form>[] answers)
+        {
+            List<Form> asked = new List<Form>();
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    Form asking = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (asking != null) { timer.Stop(); asking.DialogResult = DialogResult.OK; }
+                    Form asking = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !asked.Contains(f));
+                    if (asking == null) return;
+                    if (asked.Count < answers.Length) answers[asked.Count](asking);
+                    asked.Add(asking);
+                    if (asking.DialogResult == DialogResult.None) asking.DialogResult = DialogResult.OK;
                 };
                 timer.Start();
                 action();
             }
+            return asked.Count;
         }
 
         [Fact]
@@ -111,7 +124,18 @@ namespace WinHeist.Tests
             TestDatabase.Open();
             long first, second;
             long cid = AddComponentWithAttachments(out first, out second);
-            MasterRepository.AttachmentRepository.UpdateAttachment(second, "Drawing B", "/tmp/r1-b.png");
+            using (AttachmentForm form = new AttachmentForm(cid))
+            {
+                form.Show();
+                int changed = 0;
+                form.OnAttachmentChangedEvent += (s, e) => changed++;
+                DataGridView grid = Find<DataGridView>(form, "dataGridView1");
+                grid.CurrentCell = grid.Rows[1].Cells["colPath"];
+                Answer(() => Find<ToolStrip>(form, "toolStrip1").Items["tsbEdit"].PerformClick(),
+                    f => { ((AttachmentEditorForm)f).Title = "Drawing B"; ((AttachmentEditorForm)f).Url = "/tmp/r1-b.png"; });
+                Assert.Equal(1, changed);
+                Assert.Contains("Drawing B", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colTitle"].FormattedValue));
+            }
             Model.Attachment attachment = MasterRepository.AttachmentRepository.GetAttachmentById(second);
             Assert.Equal("Drawing B", attachment.Title);
             Assert.Equal("/tmp/r1-b.png", attachment.AttachmentPath);

@@ -191,6 +191,51 @@ namespace WinHeist.Tests
             Assert.Equal(0, ((ListBox)typeof(DropDownControl).GetField("listBox1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sub)).TopIndex);
         }
 
+        [Fact]
+        public void PickingAnotherCategoryForAStoredPartShowsOnlyThatCategorysSubcategories()
+        {
+            TestDatabase.Open();
+            long crystal = MasterRepository.CategoryRepository.AddCategory("Crystal");
+            long x1 = MasterRepository.ComponentRepository.AddComponent(0, "X1", "", crystal, "Crystal", 0, "", 1, "", "16M", 3, 1);
+            Open(AddResistor("R1", 10));
+            DropDownControl category = Get<DropDownControl>("categoryComboBox");
+            DropDownControl sub = Get<DropDownControl>("subCategoryComboBox");
+
+            category.SelectedIndex = 1;
+            Assert.Equal("Ceramic", sub.ButtonText);
+            category.SelectedIndex = 0;
+            Assert.Equal("Carbon film", sub.ButtonText);
+            category.SelectedIndex = category.Items.Count - 1;
+            Assert.Empty(sub.Items);
+            Assert.Equal("", sub.ButtonText);
+
+            // A stored part of that category opens with no sub-category either.
+            category.SelectedIndex = 0;
+            _form.CurrentComponentId = x1;
+            Assert.Equal("", sub.ButtonText);
+        }
+
+        [Fact]
+        public void TheDropDownListKeepsTheClickedRowOfARepeatedTitle()
+        {
+            DataTable rows = new DataTable();
+            rows.Columns.Add("Title");
+            foreach (string title in new[] { "Drawer", "Shelf", "Drawer" })
+                rows.Rows.Add(title);
+            using (DropDownControl list = new DropDownControl())
+            {
+                list.DataSource = rows.DefaultView;
+                list.DisplayMember = "Title";
+                ListBox box = (ListBox)typeof(DropDownControl).GetField("listBox1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                var picked = new System.Collections.Generic.List<int>();
+                list.OnSelectedIndexChangedEvent += (s, e) => picked.Add(list.SelectedIndex);
+
+                box.SelectedIndex = 2;
+                Assert.Equal(new[] { 2 }, picked);
+                Assert.Equal("Drawer", list.ButtonText);
+            }
+        }
+
         [Theory]
         [InlineData("{Cat}{Sub}{PVal}", true, "Resistor Carbon film 4.7K")]
         [InlineData("{PVal}{Cat}", true, "4.7KResistor ")]

@@ -103,6 +103,21 @@ namespace WinHeist.Tests
         }
 
         [Fact]
+        public void NewDatabaseOnAFileThatIsNoDatabaseFailsAndKeepsTheOpenOne()
+        {
+            string path = RegisterAccess.DBPath;
+            string dir = TestDatabase.NewFolder();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "notes.txt"), "A shopping list.");
+            object created = null;
+            Assert.Equal(2, AttachmentNoteTests.Answer(
+                () => created = typeof(MainForm).GetMethod("NewDB", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_main, null),
+                f => { Get<TextBox>(f.GetType(), f, "tbFolder").Text = dir; Get<TextBox>(f.GetType(), f, "tbFileName").Text = "notes.txt"; }));
+            Assert.False((bool)created);
+            Assert.Equal(path, RegisterAccess.DBPath);
+            Assert.Equal(3, Grid.Rows.Count);
+        }
+
+        [Fact]
         public void TheNameColumnSorts()
         {
             DataGridView grid = Grid;

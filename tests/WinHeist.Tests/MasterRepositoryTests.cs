@@ -118,6 +118,30 @@ namespace WinHeist.Tests
             Assert.Equal(string.Empty, part.SubcategoryStr);
         }
 
+        // The editor, the price dialog and the attachment form list one parent's rows, then look
+        // rows up by id.
+        [Fact]
+        public void LookupsByIdFindRowsOfAnyParentAfterAListOfAnotherParent()
+        {
+            TestDatabase.Open();
+            long part = AddPart("R 1", 1, 0), other = AddPart("R 2", 1, 0);
+            long attachment = MasterRepository.AttachmentRepository.AddAttachment(part, "Datasheet", "/tmp/r1.pdf");
+            MasterRepository.AttachmentRepository.GetAttachmentsByParentId(other);
+            Assert.Equal("Datasheet", MasterRepository.AttachmentRepository.GetAttachmentById(attachment).Title);
+            long price = MasterRepository.PriceRepository.AddPrice(1, "Default", part, 1, "", "", 0, false);
+            MasterRepository.PriceRepository.GetDefaultPriceByComponent(other);
+            Assert.Equal(part, MasterRepository.PriceRepository.GetPriceById(price).ComponentId);
+            long note = MasterRepository.NoteRepository.AddNote(part, "reel", "");
+            MasterRepository.NoteRepository.GetNoteCountByParentId(other);
+            Assert.Equal("reel", MasterRepository.NoteRepository.GetNoteById(note).Title);
+            MasterRepository.SubCategoryRepository.GetSubCategoriesByParentId(2);
+            Assert.Equal("Carbon film", MasterRepository.SubCategoryRepository.GetSubCategoryById(1).Title);
+            long shelf = MasterRepository.LocationRepository.AddLocation("Shelf", false);
+            MasterRepository.LocationRepository.GetLocationsByParentId(shelf);
+            Assert.Equal("Shelf", MasterRepository.LocationRepository.GetLocationById(shelf).Title);
+            Assert.False((bool)MasterRepository.LocationRepository.GetItemRowById(shelf)["CanDelete"]);
+        }
+
         [Fact]
         public void InitializeRefusesAFileThatIsNoDatabaseAndKeepsTheOpenOne()
         {

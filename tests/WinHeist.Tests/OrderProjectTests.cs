@@ -97,6 +97,41 @@ namespace WinHeist.Tests
             }
         }
 
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void CommittingAnOrderAddsItsItemsToStockOnceAndUncommittingTakesThemOut()
+        {
+            TestDatabase.Open();
+            long r1 = MasterRepository.ComponentRepository.AddComponent(0, "R1", "", 1, "Resistor", 0, "", 0, "", "1K", 10, 0);
+            using (OrderForm orders = new OrderForm())
+            {
+                // A click on a column header while no order is listed.
+                typeof(OrderForm).GetMethod("dataGridView1_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(orders, new object[] { null, new DataGridViewCellEventArgs(0, -1) });
+            }
+            Order order = StoreOrder("May");
+            MasterRepository.OrderItemRepository.StoreRecord(new OrderItem(order.ObjectId, "Item", "R1", "Ordered", 5, 0.1m));
+
+            using (OrderForm orders = new OrderForm())
+            {
+                orders.Show();
+                Find<CheckBox>(orders, "showComitCheckBox").Checked = true;
+                DataGridView grid = Find<DataGridView>(orders, "dataGridView1");
+                // Commit, commit again, uncommit, commit: the stock after each.
+                foreach (var step in new[] { ("commitButton", 15), ("commitButton", 15), ("unCommitButton", 10), ("commitButton", 15) })
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    AttachmentNoteTests.Answer(Find<Button>(orders, step.Item1).PerformClick, f => f.DialogResult = DialogResult.Yes);
+                    Assert.Equal(step.Item2, MasterRepository.ComponentRepository.GetComponentById(r1).Count);
+                }
+                orders.Close();
+            }
+        }
+
         [Fact]
         public void OrderFormAndProjectItemFormShowStoredRecords()
         {
@@ -117,6 +152,15 @@ namespace WinHeist.Tests
                 items.Show();
                 Application.DoEvents();
                 Assert.Equal("R1", ((ProjectItem)items.Controls.OfType<DataGridView>().Single().Rows[0].DataBoundItem).Component);
+
+                // A component with 2 in stock is looked up, then the stored item of 4 is clicked.
+                long r2 = MasterRepository.ComponentRepository.AddComponent(0, "R2", "", 1, "Resistor", 0, "", 0, "", "2K", 2, 0);
+                AttachmentNoteTests.Answer(Find<Button>(items, "newComponentButton").PerformClick, f => ((ComponentLookupForm)f).SelectedComponentID = r2);
+                DataGridView grid = Find<DataGridView>(items, "dataGridView1");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                typeof(ProjectItemForm).GetMethod("dataGridView1_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(items, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
+                Assert.Equal(4, Find<NumericUpDown>(items, "countNumericUpDown").Value);
                 items.Close();
             }
         }

@@ -109,6 +109,8 @@ namespace WinHeist.Tests
                 CustomComboBox suppliers = Get<CustomComboBox>(form, "customComboBox1");
                 Label price = Get<Label>(form, "lblPrice"), badge = Get<Label>(form, "lblPreferredStatus");
                 Button link = Get<Button>(form, "btnPartNumberLink");
+                // It opens on the preferred price's supplier.
+                Assert.Equal(new[] { "Parts House", "12.50" }, new[] { suppliers.Text, price.Text });
 
                 suppliers.SelectedIndex = 1;
                 Assert.Equal(new object[] { "12.50", "RC-470", true, "http://parts.example/rc-470", 2 },
@@ -118,6 +120,25 @@ namespace WinHeist.Tests
                 Assert.Equal(new object[] { "0.30", "None", false, 1 }, new object[] { price.Text, Get<Label>(form, "lblPartNumber").Text, link.Enabled, badge.ImageIndex });
                 suppliers.SelectedIndex = 2;
                 Assert.Equal(0, badge.ImageIndex);
+            }
+        }
+
+        [Fact]
+        public void TheEditorShowsTheSupplierChosenInThePriceDialog()
+        {
+            TestDatabase.Open();
+            RegisterAccess.UsePricing = true;
+            long comp = NewComponent();
+            using (ComponentInputForm form = new ComponentInputForm(comp))
+            {
+                form.CurrentComponentId = comp;
+                form.Show();
+                CustomComboBox suppliers = Get<CustomComboBox>(form, "customComboBox1");
+                Button edit = Get<Button>(form, "btnPriceEdit");
+
+                Assert.Equal(1, AttachmentNoteTests.Answer(edit.PerformClick,
+                    f => Get<CustomComboBox>(Get<PriceDialogControl>(f, "priceDialogControl1"), "comboBox1").SelectedIndex = 2));
+                Assert.Equal("Circuit Supply", suppliers.Text);
             }
         }
 
@@ -183,6 +204,7 @@ namespace WinHeist.Tests
             TestDatabase.Open();
             long comp = NewComponent();
             DBPriceRepository prices = MasterRepository.PriceRepository;
+            prices.UpdatePrice(Convert.ToInt64(PriceRow(comp, 1)["ObjectId"]), 1, comp, 1, "Default", "", "", 0.30M);
             Assert.False(bool.Parse(PriceRow(comp, 1)["CanDelete"].ToString()));
             prices.ResetPreferredValues(comp);
             prices.AddPrice(deletePreferred ? 1 : 0, "Parts House", comp, 2, "RC-470", "", 12.50M, true);

@@ -40,8 +40,10 @@ namespace WinHeist.Tests
         [InlineData("0.05", "5", "Value to small")]
         [InlineData("999M", "5", "Value to large")]
         [InlineData("4.7K", "7", "Invalid Tolerance")]
+        [InlineData("4..7", "5", "Invalid Value")]
         public void BadValueOrToleranceGivesError(string value, string tol, string error)
         {
+            ResistorConvert.ConvertResistorValueToBand("4.7K", "5");
             Assert.Equal(error, ResistorConvert.ConvertResistorValueToBand(value, tol).Error);
         }
 
@@ -108,6 +110,7 @@ namespace WinHeist.Tests
         [Theory]
         [InlineData("tbCode", "12", "btnCodeToValue", "errorProvider1")]
         [InlineData("tbCode", "1A4", null, "errorProvider1")]
+        [InlineData("tbCode", "4.7", "btnCodeToValue", "errorProvider1")]
         [InlineData("tbValue", "5", "btnValueToCode", "errorProvider2")]
         [InlineData("tbValue", "4.7", "btnValueToCode", "errorProvider2")]
         [InlineData("tbValue", "1000", null, "errorProvider2")]

@@ -120,12 +120,9 @@ namespace WinHeist.Controls
             {
                 _selectedIndex = listBox1.SelectedIndex;
                 _selectedItem = listBox1.SelectedItem;
-                // Items must be DataRowView rows with a Title column, otherwise drv is null.
-                DataRowView drv = listBox1.SelectedItem as DataRowView;
-                // ButtonText looks the title up with FindStringExact. With duplicate titles that
-                // returns the first match, so SelectedIndex ends on the first item with that
-                // title.
-                ButtonText = drv.Row["Title"].ToString();
+                // The caption is the Title column of the clicked DataRowView row itself, so a row
+                // whose title repeats an earlier one stays selected.
+                SelectedIndex = listBox1.SelectedIndex;
                 SetExtendState(false); // slide up the list
 
                 if (!_isInitializing)
@@ -161,7 +158,7 @@ namespace WinHeist.Controls
 
         private void listBox1_DrawItem(object sender, DrawItemEventArgs e)
         {
-            if (listBox1.SelectedIndex < 0) return;
+            if (e.Index < 0) return;
             SolidBrush white = new SolidBrush(Color.White);
             SolidBrush whiteSmoke = new SolidBrush(Color.WhiteSmoke);
             SolidBrush black = new SolidBrush(Color.Black);

@@ -208,11 +208,11 @@ namespace WinHeist.Controls
             Label lbl = sender as Label;
             // This handler paints lblHeader and the four field captions, so the label is taken
             // from sender.
-            System.Drawing.Drawing2D.LinearGradientBrush lgb = new System.Drawing.Drawing2D.LinearGradientBrush(e.ClipRectangle, Color.FromArgb(234, 250, 255), Color.FromArgb(203, 224, 255), 90.0F);
+            System.Drawing.Drawing2D.LinearGradientBrush lgb = new System.Drawing.Drawing2D.LinearGradientBrush(lbl.ClientRectangle, Color.FromArgb(234, 250, 255), Color.FromArgb(203, 224, 255), 90.0F);
             SolidBrush bh = new SolidBrush(Color.Black);
 
             // Draw the background color gradient for the entire control
-            e.Graphics.FillRectangle(lgb, e.ClipRectangle);
+            e.Graphics.FillRectangle(lgb, lbl.ClientRectangle);
 
             // Write the label text
             strSize = TextRenderer.MeasureText(lbl.Text, this.Font);

@@ -43,14 +43,10 @@ namespace WinHeist.DBAccess
         public Attachment GetAttachmentById(long oid)
         {
             Attachment t = null;
-            // DataView.Find searches on the Sort key, so the view must be sorted by ObjectId
-            // first. Find only sees rows that pass AuxView's current RowFilter, which the ParentId
-            // methods below leave set.
-            AuxView.Sort = "ObjectId";
-            int i = AuxView.Find(oid);
-            if (i >= 0)
+            DataRow row = GetItemRowById(oid);
+            if (row != null)
             {
-                t = new Attachment(AuxView[i].Row);
+                t = new Attachment(row);
             }
             return t;
         }

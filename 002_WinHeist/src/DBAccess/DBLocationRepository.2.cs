@@ -42,7 +42,7 @@ namespace WinHeist.DBAccess
 
             long oid = (long)MasterRepository.ExecuteNonQuery(sql);
 
-            this.AddLocationInMemoryRecord(oid, title, cdate);
+            this.AddLocationInMemoryRecord(oid, title, 0, cdate, canDel);
 
             return oid;
         }

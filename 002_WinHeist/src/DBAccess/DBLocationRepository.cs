@@ -51,11 +51,10 @@ namespace WinHeist.DBAccess
         public Location GetLocationById(long oid)
         {
             Location location = null;
-            AuxView.Sort = "ObjectId";
-            int idx = AuxView.Find(oid);
-            if (idx >= 0)
+            DataRow row = GetItemRowById(oid);
+            if (row != null)
             {
-                location = new Location(AuxView[idx].Row);
+                location = new Location(row);
             }
             return location;
         }

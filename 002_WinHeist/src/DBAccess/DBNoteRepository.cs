@@ -33,11 +33,10 @@ namespace WinHeist.DBAccess
         public Note GetNoteById(Int64 oid)
         {
             Note note = null;
-            AuxView.Sort = "ObjectId";
-            int idx = AuxView.Find(oid);
-            if (idx >= 0)
+            DataRow row = GetItemRowById(oid);
+            if (row != null)
             {
-                note = new Note(AuxView[idx].Row);
+                note = new Note(row);
             }
             return note;
         }

@@ -147,15 +147,14 @@ namespace WinHeist.DBAccess
 
 
 		/// <summary>
-		/// Deletes the orders directly, so their order items are not removed the way
-		/// DeleteOrderById removes them.
+		/// Each order goes through DeleteOrderById, so its order items are removed with it.
 		/// </summary>
 		public void DeleteOrdersByParentId(Guid pid)
 		{
 			List<Order> feats = GetOrdersByParentId(pid);
 			foreach (Order item in feats)
 			{
-				db.Delete(item);
+				DeleteOrderById(item.ObjectId);
 			}
 		}
   }

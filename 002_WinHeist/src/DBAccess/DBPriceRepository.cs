@@ -52,13 +52,11 @@ namespace WinHeist.DBAccess
         {
             Price item = null;
 
-            AuxView.Sort = "ObjectId";
+            DataRow row = GetItemRowById(oid);
 
-            int i = AuxView.Find(oid);
-
-            if (i >= 0)
+            if (row != null)
             {
-                item = new Price(AuxView[i].Row);
+                item = new Price(row);
             }
             
             return item;
@@ -195,8 +193,6 @@ namespace WinHeist.DBAccess
                 if (dr != null)
                 {
                     dr["Title"] = title;
-                    dr["CreateDate"] = DateTime.Now;
-                    dr["CanDelete"] = true;
                     dr["IsActive"] = true;
                     dr["ParentId"] = pid;
                     dr["ComponentId"] = compid;

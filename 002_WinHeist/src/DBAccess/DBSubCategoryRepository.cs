@@ -44,13 +44,11 @@ namespace WinHeist.DBAccess
         {
             SubCategory item = null;
 
-            AuxView.Sort = "ObjectId";
+            DataRow row = GetItemRowById(oid);
 
-            int i = AuxView.Find(oid);
-
-            if (i >= 0)
+            if (row != null)
             {
-                item = new SubCategory(AuxView[i].Row);
+                item = new SubCategory(row);
             }
             
             return item;

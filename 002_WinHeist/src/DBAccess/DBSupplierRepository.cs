@@ -36,11 +36,10 @@ namespace WinHeist.DBAccess
         public Supplier GetSupplierById(long oid)
         {
             Supplier supplier = null;
-            AuxView.Sort = "ObjectId";
-            int idx = AuxView.Find(oid);
-            if (idx >= 0)
+            DataRow row = GetItemRowById(oid);
+            if (row != null)
             {
-                supplier = new Supplier(AuxView[idx].Row);
+                supplier = new Supplier(row);
             }
             return supplier;
         }

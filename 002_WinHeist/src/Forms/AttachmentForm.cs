@@ -208,8 +208,11 @@ namespace WinHeist.Forms
                     {
                         MasterRepository.AttachmentRepository.UpdateAttachment(
                             attachment.ObjectId, dlg.Title, dlg.Url);
-                        
+
+                        // Refresh the view
+                        LoadAttachments();
                     }
+                    dlg.Dispose();
                 }
             }
         }

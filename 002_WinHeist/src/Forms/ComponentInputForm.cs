@@ -418,6 +418,11 @@ namespace WinHeist.Forms
                     {
                         subCategoryComboBox.ButtonText = scat.Title;
                     }
+                    else if (subCategoryComboBox.Items.Count == 0)
+                    {
+                        // A category with no sub-categories leaves the caption empty.
+                        subCategoryComboBox.ButtonText = string.Empty;
+                    }
                 }
             }
 
@@ -777,6 +782,7 @@ namespace WinHeist.Forms
             if (drv == null || drv.Row == null)
             {
                 Helper.Alert(Properties.Resources.ResourceManager.GetString("SupplierError", CultureInfo.CurrentUICulture));                
+                return;
             }                       
             PriceInputForm frm = new PriceInputForm(_currentComponentId, _currentSupplierId);                        
             frm.ShowDialog();
@@ -811,15 +817,20 @@ namespace WinHeist.Forms
                 {
                     scat = SubCategoryRepository.GetSubCategoryById(comp.SubCategoryId);
                 }
-                if (scat != null)
+                if (scat != null && scat.ParentId == pid)
                 {
                     subCategoryComboBox.ButtonText = scat.Title;
                 }
+                else if (subCategoryComboBox.Items.Count > 0)
+                {
+                    // The first sub-category is selected when the stored sub-category is not one
+                    // of the chosen category's, or for a new record.
+                    subCategoryComboBox.SelectedIndex = 0;
+                }
                 else
                 {
-                    // The first sub-category is selected when the stored component has no
-                    // sub-category, or for a new record.
-                    subCategoryComboBox.SelectedIndex = 0;
+                    // A category with no sub-categories leaves the caption empty.
+                    subCategoryComboBox.ButtonText = string.Empty;
                 }
             }
             UpdateName();

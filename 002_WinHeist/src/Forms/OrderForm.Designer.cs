@@ -249,7 +249,8 @@ namespace WinHeist.Forms
 					//commit order quantities to stock
 					var ord = ( Model.Order ) this.dataGridView1.SelectedRows[ 0 ].DataBoundItem;
 
-					if ( ord != null )
+					// A committed order is in stock already.
+					if ( ord != null && !ord.Commited )
 					{
 						items = DBAccess.MasterRepository.OrderItemRepository.
 							GetOrderItemsByParentId ( ord.ObjectId );
@@ -346,6 +347,7 @@ namespace WinHeist.Forms
 
 		private void dataGridView1_CellClick ( object sender, DataGridViewCellEventArgs e )
 		{
+			if ( this.dataGridView1.SelectedRows.Count == 0 ) return;
 			var selRow = this.dataGridView1.SelectedRows[ 0 ];
 			var order = ( Model.Order ) selRow.DataBoundItem;
 
@@ -395,8 +397,18 @@ namespace WinHeist.Forms
 			{
 				var ord = ( Model.Order ) this.dataGridView1.SelectedRows[ 0 ].DataBoundItem;
 
-				if(ord != null)
+				if(ord != null && ord.Commited)
 				{
+					//take the committed quantities out of stock again
+					foreach ( Model.OrderItem item in DBAccess.MasterRepository.OrderItemRepository.GetOrderItemsByParentId ( ord.ObjectId ) )
+					{
+						Model.Component component = DBAccess.MasterRepository.ComponentRepository.GetComponentByName ( item.Component );
+						if ( component != null )
+						{
+							component.Count = component.Count - item.Count;
+							DBAccess.MasterRepository.ComponentRepository.UpdateComponent ( component );
+						}
+					}
 					DBAccess.MasterRepository.OrderRepository.UpdateOrderCommitStatus ( ord.ObjectId, false );
 				}
 			}

@@ -14,10 +14,11 @@ namespace WinHeist.Forms
         private void SplashForm_Paint(object sender, PaintEventArgs e)
         {
             // Draw a simple rectangle around the Form for paint event
-            Rectangle area = e.ClipRectangle;
+            Rectangle area = this.ClientRectangle;
             Pen p = new Pen(Color.DarkSlateGray, 2.0f);
             p.Alignment = System.Drawing.Drawing2D.PenAlignment.Inset;
             e.Graphics.DrawRectangle(p, area);
+            p.Dispose();
         }
     }
 }

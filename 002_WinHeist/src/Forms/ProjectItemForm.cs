@@ -19,7 +19,7 @@ namespace WinHeist.Forms
     /// </summary>
     Project CurrentProject;
     /// <summary>
-    /// Set only by ComponentLookup; stays 0 until a component is picked, which switches
+    /// Set by ComponentLookup and by the item shown from the grid; 0 (no component yet) switches
     /// off the stock cap on the count.
     /// </summary>
     long CurrentComponentId = 0;
@@ -275,6 +275,8 @@ namespace WinHeist.Forms
       if ((CurrentProject != null) && (CurrentItem != null))
       {
         componentLabel.Text = CurrentItem.Component;
+        // The count of the shown item is not capped by a component chosen earlier.
+        CurrentComponentId = 0;
         countNumericUpDown.Value = CurrentItem.Count;
 
         if (CurrentItem.ObjectId != Guid.Empty)
@@ -282,6 +284,7 @@ namespace WinHeist.Forms
           Model.Component comp = MasterRepository.ComponentRepository.GetComponentByName(CurrentItem.Component);
           if (comp != null)
           {
+            CurrentComponentId = comp.ObjectId;
             componentLabel.Text = comp.Title;
             availLabel.Text = comp.Count.ToString();
           }

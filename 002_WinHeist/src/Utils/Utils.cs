@@ -84,11 +84,12 @@ namespace WinHeist.Utils
             int trailingzeros = 0;
             bool supress = false;
 
-            // On a parse failure the shared band object keeps the indexes from the previous call;
-            // only Error was reset.
+            // On a parse failure (empty, a lone K or M, two points) the shared band object keeps the
+            // indexes from the previous call, so an error says they do not stand for the value.
             if (!double.TryParse(workstr[0], out value))
             {
-                // Nothing needs to be set.  The app will have the defualt values already
+                if (rb.Error == string.Empty)
+                    rb.Error = "Invalid Value";
                 return;
             }
 
@@ -248,27 +249,33 @@ namespace WinHeist.Utils
         public static bool ValidateDelete(string name)
         {
             // A new topmost form is the owner so the dialog appears above other windows.
-            var result = MessageBox.Show(new Form { TopMost = true }, ResolveResource(Resources.DeleteWarning, "name", name), Resources.InformationMsg, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-            return (result == DialogResult.OK);
+            using (Form owner = new Form { TopMost = true })
+            {
+                var result = MessageBox.Show(owner, ResolveResource(Resources.DeleteWarning, "name", name), Resources.InformationMsg, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                return (result == DialogResult.OK);
+            }
         }
 
         public static void Alert(string content)
         {
-            MessageBox.Show(new Form { TopMost = true }, content, Resources.InformationMsg, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            using (Form owner = new Form { TopMost = true })
+                MessageBox.Show(owner, content, Resources.InformationMsg, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         public static DialogResult GetFeedback(string content, bool useCancel)
         {
             DialogResult result;
+            Form owner = new Form { TopMost = true };
 
             if (useCancel)
             {
-                result = MessageBox.Show(new Form { TopMost = true }, content, Resources.QuestionMsg, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                result = MessageBox.Show(owner, content, Resources.QuestionMsg, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             }
             else
             {
-                result = MessageBox.Show(new Form { TopMost = true }, content, Resources.QuestionMsg, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                result = MessageBox.Show(owner, content, Resources.QuestionMsg, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             }
+            owner.Dispose();
 
             return result;
         }
@@ -286,7 +293,8 @@ namespace WinHeist.Utils
             var regEx = new Regex("#" + context + "#");
             string rtnSetting = setting;
 
-            rtnSetting = regEx.Replace(rtnSetting, replacementString);
+            // A '$' in the replacement is doubled so that it is inserted as written.
+            rtnSetting = regEx.Replace(rtnSetting, replacementString.Replace("$", "$$"));
 
             return rtnSetting;
         }
