@@ -19,7 +19,7 @@ namespace WinHeist.Tests
             return cid;
         }
 
-        private static T Find<T>(Form form, string name) where T : Control
+        internal static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
         }

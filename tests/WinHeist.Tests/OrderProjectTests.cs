@@ -97,11 +97,6 @@ namespace WinHeist.Tests
             }
         }
 
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         [Fact]
         public void CommittingAnOrderAddsItsItemsToStockOnceAndUncommittingTakesThemOut()
         {
@@ -119,13 +114,13 @@ namespace WinHeist.Tests
             using (OrderForm orders = new OrderForm())
             {
                 orders.Show();
-                Find<CheckBox>(orders, "showComitCheckBox").Checked = true;
-                DataGridView grid = Find<DataGridView>(orders, "dataGridView1");
+                AttachmentNoteTests.Find<CheckBox>(orders, "showComitCheckBox").Checked = true;
+                DataGridView grid = AttachmentNoteTests.Find<DataGridView>(orders, "dataGridView1");
                 // Commit, commit again, uncommit, commit: the stock after each.
                 foreach (var step in new[] { ("commitButton", 15), ("commitButton", 15), ("unCommitButton", 10), ("commitButton", 15) })
                 {
                     grid.CurrentCell = grid.Rows[0].Cells[0];
-                    AttachmentNoteTests.Answer(Find<Button>(orders, step.Item1).PerformClick, f => f.DialogResult = DialogResult.Yes);
+                    AttachmentNoteTests.Answer(AttachmentNoteTests.Find<Button>(orders, step.Item1).PerformClick, f => f.DialogResult = DialogResult.Yes);
                     Assert.Equal(step.Item2, MasterRepository.ComponentRepository.GetComponentById(r1).Count);
                 }
                 orders.Close();
@@ -155,12 +150,12 @@ namespace WinHeist.Tests
 
                 // A component with 2 in stock is looked up, then the stored item of 4 is clicked.
                 long r2 = MasterRepository.ComponentRepository.AddComponent(0, "R2", "", 1, "Resistor", 0, "", 0, "", "2K", 2, 0);
-                AttachmentNoteTests.Answer(Find<Button>(items, "newComponentButton").PerformClick, f => ((ComponentLookupForm)f).SelectedComponentID = r2);
-                DataGridView grid = Find<DataGridView>(items, "dataGridView1");
+                AttachmentNoteTests.Answer(AttachmentNoteTests.Find<Button>(items, "newComponentButton").PerformClick, f => ((ComponentLookupForm)f).SelectedComponentID = r2);
+                DataGridView grid = AttachmentNoteTests.Find<DataGridView>(items, "dataGridView1");
                 grid.CurrentCell = grid.Rows[0].Cells[0];
                 typeof(ProjectItemForm).GetMethod("dataGridView1_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(items, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
-                Assert.Equal(4, Find<NumericUpDown>(items, "countNumericUpDown").Value);
+                Assert.Equal(4, AttachmentNoteTests.Find<NumericUpDown>(items, "countNumericUpDown").Value);
                 items.Close();
             }
         }

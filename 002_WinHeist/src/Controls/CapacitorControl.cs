@@ -163,7 +163,7 @@ namespace WinHeist.Controls
 
             // Needs exactly three characters, all digits. For "473", 47 × 10^3 = 47000 pF,
             // which is shown as 47 nF.
-            if (codeTxt.Length == 3 && codeTxt[2] >= '0' && codeTxt[2] <= '9' && codeTxt.All(c => c >= '0' && c <= '9'))
+            if (codeTxt.Length == 3 && codeTxt.All(c => c >= '0' && c <= '9'))
             {
                 char[] cd = codeTxt.ToCharArray();
                 string s = codeTxt.Substring(0, 2);

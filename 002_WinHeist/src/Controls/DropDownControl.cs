@@ -118,10 +118,8 @@ namespace WinHeist.Controls
             // SelectedIndex is -1 when the list has no selection; that case is ignored.
             if (listBox1.SelectedIndex >= 0)
             {
-                _selectedIndex = listBox1.SelectedIndex;
-                _selectedItem = listBox1.SelectedItem;
-                // The caption is the Title column of the clicked DataRowView row itself, so a row
-                // whose title repeats an earlier one stays selected.
+                // SelectedIndex keeps the clicked row's index and item, and its Title as the
+                // caption, so a row whose title repeats an earlier one stays selected.
                 SelectedIndex = listBox1.SelectedIndex;
                 SetExtendState(false); // slide up the list
 
