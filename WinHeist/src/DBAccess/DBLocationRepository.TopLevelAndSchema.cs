@@ -9,7 +9,7 @@ using WinHeist.Model;
 namespace WinHeist.DBAccess
 {
     /// <summary>
-    /// data ccess implementation for Location object
+    /// data access implementation for Location object
     /// </summary>
     public partial class DBLocationRepository
     {
