@@ -221,19 +221,19 @@ namespace AVRTimerPlugin.Classes
         /// </summary>
         public int DoOCRCalculation(ModusOperandi mo, int ps, double freq)
         {
-            int _ocrValue = 0;
-            if (mo.FixedTop == true) return _ocrValue;
+            int ocrValue = 0;
+            if (mo.FixedTop == true) return ocrValue;
 
             switch (mo.OCREquationIndex)
             {
                 case 1:
                     {
-                        _ocrValue = Equation_OCR_1(ps, freq);
+                        ocrValue = Equation_OCR_1(ps, freq);
                         break;
                     }
                 case 2:
                     {
-                        _ocrValue = Equation_OCR_2(ps, freq);
+                        ocrValue = Equation_OCR_2(ps, freq);
                         break;
                     }
                 case 3:
@@ -245,7 +245,7 @@ namespace AVRTimerPlugin.Classes
                         break;
                     }
             }
-            return _ocrValue;
+            return ocrValue;
         }
 
         
@@ -254,8 +254,7 @@ namespace AVRTimerPlugin.Classes
             double f = (double)CPUFrequency * 1000000;
             // Hz = clock / (prescale * (TOP + 1)). For example, 16 MHz, /64 and TOP 249 give 16e6
             // / (64 * 250) = 1000 Hz. The int product stays in range: 1024 * 65536 = 67108864.
-            double _frequency = f / (ps * (top + 1));
-            return _frequency;
+            return f / (ps * (top + 1));
         }
 
         private double Equation_2(int ps, int top)
@@ -264,22 +263,19 @@ namespace AVRTimerPlugin.Classes
             // The 2 matches a count that goes up and then back down. For example, 16 MHz, /8 and
             // TOP 255 give 16e6 / 4080 ≈ 3921.6 Hz. If top is 0, the double division gives
             // infinity, not an exception.
-            double _frequency = f / (2 * ps * top);
-            return _frequency;
+            return f / (2 * ps * top);
         }
 
         private double Equation_3(int ps, int top)
         {
             double f = (double)CPUFrequency * 1000000;
-            double _frequency = f / (2 * top);
-            return _frequency;
+            return f / (2 * top);
         }
 
         private double Equation_4(int ps, int top)
         {
             double f = (double)CPUFrequency * 1000000;
-            double _frequency = f / (ps * 256);
-            return _frequency;
+            return f / (ps * 256);
         }
 
         public int Equation_OCR_1(int ps, double freq)
