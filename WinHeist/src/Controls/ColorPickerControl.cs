@@ -29,7 +29,6 @@ namespace WinHeist.Controls
         private Label lblCancel;
         private Label label2;
         private Label lblNone;
-        private OnColorLabelClickHandler OnColorLabelClickEvent;
         private ToolTip toolTip1;
 
         public ColorPickerControl()
@@ -241,13 +240,11 @@ namespace WinHeist.Controls
             base.OnLoad(e);
             // Every "lbl" swatch is made visible before the band switch hides some, so the switch
             // only has to list what each band hides. label2 is skipped by its name.
-            Label label = null;
             foreach (Control control in base.Controls)
             {
                 if (control.Name.StartsWith("lbl") && (control.Name != "lblCancel"))
                 {
-                    label = control as Label;
-                    label.Visible = true;
+                    control.Visible = true;
                 }
             }
             this.toolTip1.SetToolTip(this.lblCancel, "Cancel operation");
@@ -390,9 +387,9 @@ namespace WinHeist.Controls
                     break;
             }
             // Raised on every click, even when the index is unchanged.
-            if (this.OnColorLabelClickEvent != null)
+            if (this.OnColorLabelClick != null)
             {
-                this.OnColorLabelClickEvent(this, new ResistorColorPickerEventArgs(this.SelectedColorIndex));
+                this.OnColorLabelClick(this, new ResistorColorPickerEventArgs(this.SelectedColorIndex));
             }
         }
 
@@ -419,40 +416,7 @@ namespace WinHeist.Controls
 
         public int DisplayBand { get; set; }
 
-        /// <summary>
-        /// Lock-free add: if another thread changes the field between the read and the
-        /// CompareExchange, the loop rebuilds the list from the new value and retries, so no
-        /// subscription is lost.
-        /// </summary>
-        public event OnColorLabelClickHandler OnColorLabelClick
-        {
-            add
-            {
-                OnColorLabelClickHandler handler2;
-                OnColorLabelClickHandler onColorLabelClickEvent = this.OnColorLabelClickEvent;
-                do
-                {
-                    handler2 = onColorLabelClickEvent;
-                    OnColorLabelClickHandler handler3 = (OnColorLabelClickHandler) Delegate.Combine(handler2, value);
-                    onColorLabelClickEvent = System.Threading.Interlocked.CompareExchange<OnColorLabelClickHandler>(ref this.OnColorLabelClickEvent, handler3, handler2);
-                }
-                while (onColorLabelClickEvent != handler2);
-            }
-            // Same retry loop as add. Delegate.Remove leaves the list unchanged when the handler
-            // was never added.
-            remove
-            {
-                OnColorLabelClickHandler handler2;
-                OnColorLabelClickHandler onColorLabelClickEvent = this.OnColorLabelClickEvent;
-                do
-                {
-                    handler2 = onColorLabelClickEvent;
-                    OnColorLabelClickHandler handler3 = (OnColorLabelClickHandler) Delegate.Remove(handler2, value);
-                    onColorLabelClickEvent = System.Threading.Interlocked.CompareExchange<OnColorLabelClickHandler>(ref this.OnColorLabelClickEvent, handler3, handler2);
-                }
-                while (onColorLabelClickEvent != handler2);
-            }
-        }
+        public event OnColorLabelClickHandler OnColorLabelClick;
 
         public int SelectedColorIndex { get; set; }
         public delegate void OnColorLabelClickHandler(object sender, ResistorColorPickerEventArgs e);

@@ -35,7 +35,7 @@ namespace WinHeist.Utils
             // when Error is set.
             DoCalculation(value);
 
-            CovertToleranceBand(tol);
+            ConvertToleranceBand(tol);
 
             return rb;
         }
@@ -79,8 +79,8 @@ namespace WinHeist.Utils
             // becomes 4000, not 4700.
             string[] workstr = str.Split('M', 'K');
             double value = 0;
-            int workindex = 0;
-            int bandindex2 = 0;
+            int scaledValue = 0;
+            int digitBandCount = 0;
             int trailingzeros = 0;
             bool supress = false;
 
@@ -115,7 +115,7 @@ namespace WinHeist.Utils
             {
                 // Below 1 ohm two significant digits are kept by scaling by 100 and using
                 // multiplier index 11, e.g. 0.47 gives 47 and bands 4, 7, 11.
-                workindex = (int)Math.Round(value * 100, 6);
+                scaledValue = (int)Math.Round(value * 100, 6);
                 rb.BandIndexes[2] = 11;
                 supress = true;
             }
@@ -123,43 +123,43 @@ namespace WinHeist.Utils
             {
                 // From 1 up to 10 the value is scaled by 10 with multiplier index 10, e.g. 4.7
                 // gives 47 and bands 4, 7, 10.
-                workindex = (int)Math.Round(value * 10, 6);
+                scaledValue = (int)Math.Round(value * 10, 6);
                 rb.BandIndexes[2] = 10;
                 supress = true;
             }
             else
             {
-                workindex = (int)Math.Round(value, 6);
+                scaledValue = (int)Math.Round(value, 6);
             }
-            char[] wiarray = workindex.ToString().ToCharArray();
+            char[] digits = scaledValue.ToString().ToCharArray();
             // Only two significant digits fit in the bands, so later digits are zeroed and counted
             // as the multiplier, e.g. 4700 gives 4, 7, 2 and 4750 also gives 4, 7, 2.
-            if (wiarray.Length > 2)
+            if (digits.Length > 2)
             {
-                for (int i = 2; i < wiarray.Length; i++)
+                for (int i = 2; i < digits.Length; i++)
                 {
-                    wiarray[i] = '0';
+                    digits[i] = '0';
                 }
             }
-            if (wiarray.Length > 0)
+            if (digits.Length > 0)
             {
                 // Subtracting 48 turns an ASCII digit character into its numeric value.
-                rb.BandIndexes[0] = wiarray[0] - 48;
-                bandindex2++;
+                rb.BandIndexes[0] = digits[0] - 48;
+                digitBandCount++;
             }
-            if (wiarray.Length > 1)
+            if (digits.Length > 1)
             {
-                rb.BandIndexes[1] = wiarray[1] - 48;
-                bandindex2++;
+                rb.BandIndexes[1] = digits[1] - 48;
+                digitBandCount++;
             }
 
             // The fractional ranges already set a fixed multiplier index, so trailing zeros must
             // not overwrite it.
             if (!supress)
             {
-                for (int i = bandindex2; i < wiarray.Length; i++)
+                for (int i = digitBandCount; i < digits.Length; i++)
                 {
-                    if (wiarray[i] == '0')
+                    if (digits[i] == '0')
                     {
                         trailingzeros++;
                     }
@@ -173,7 +173,7 @@ namespace WinHeist.Utils
         /// <summary>
         /// An empty tolerance is treated as twenty percent.
         /// </summary>
-        private static void CovertToleranceBand(string tol)
+        private static void ConvertToleranceBand(string tol)
         {
             // Five Percent
             if (tol == "5")
@@ -291,12 +291,9 @@ namespace WinHeist.Utils
         {
             // The context is inserted into the pattern unescaped, so it is read as regex syntax.
             var regEx = new Regex("#" + context + "#");
-            string rtnSetting = setting;
 
             // A '$' in the replacement is doubled so that it is inserted as written.
-            rtnSetting = regEx.Replace(rtnSetting, replacementString.Replace("$", "$$"));
-
-            return rtnSetting;
+            return regEx.Replace(setting, replacementString.Replace("$", "$$"));
         }
 
         /// <summary>
