@@ -39,7 +39,7 @@ namespace WinHeist.Config
 
         public static bool Deserialize()
         {
-            bool flag = true;
+            bool success = true;
             try
             {
                 config = new configuration();
@@ -60,9 +60,9 @@ namespace WinHeist.Config
                 if (reader != null)
                     reader.Close();
                 Helper.Alert(Properties.Resources.DeserializeError + e.Message);
-                flag = false;
+                success = false;
             }
-            return flag;
+            return success;
         }
         public static void Serialize()
         {

@@ -15,7 +15,7 @@ namespace WinHeist.DBAccess
     {
         #region  Public Constructors
 
-        public DBAttachmentRepository(string fn, bool requiresInit) : base(fn, requiresInit)
+        public DBAttachmentRepository(string tableName, bool requiresInit) : base(tableName, requiresInit)
         {
         }
 
@@ -29,10 +29,10 @@ namespace WinHeist.DBAccess
         /// </summary>
         public long AddAttachment(long pid, string title, string attpath)
         {
-            string startQ = Helper.NormalizeQuotes(title);
+            string normalTitle = Helper.NormalizeQuotes(title);
             DateTime cdt = DateTime.Now;
 
-            string insertQry = "INSERT INTO " + _masterTable.TableName + " (ParentId, Title, AttachmentPath, CreateDate) VALUES (" + pid.ToString() + ", '" + startQ + "', '" + EscapeSqlText(attpath) + "', '" + cdt.ToString("yyyy-MM-dd") + "')";
+            string insertQry = "INSERT INTO " + _masterTable.TableName + " (ParentId, Title, AttachmentPath, CreateDate) VALUES (" + pid.ToString() + ", '" + normalTitle + "', '" + EscapeSqlText(attpath) + "', '" + cdt.ToString("yyyy-MM-dd") + "')";
             // The returned value becomes the ObjectId of the in-memory row, so it must be the key
             // of the row just inserted.
             long id = MasterRepository.ExecuteNonQuery(insertQry);
@@ -68,8 +68,8 @@ namespace WinHeist.DBAccess
         public void UpdateAttachment(long oid, string title, string path)
         {
             // An update also resets CreateDate to today's date.
-            string selQry = "UPDATE " + _masterTable.TableName + " SET Title='" + EscapeSqlText(title) + "', AttachmentPath='" + EscapeSqlText(path) + "', CreateDate='" + DateTime.Now.ToString("yyyy-MM-dd") + "' WHERE ObjectId=" + oid;
-            MasterRepository.ExecuteScalar(selQry);
+            string updateQry = "UPDATE " + _masterTable.TableName + " SET Title='" + EscapeSqlText(title) + "', AttachmentPath='" + EscapeSqlText(path) + "', CreateDate='" + DateTime.Now.ToString("yyyy-MM-dd") + "' WHERE ObjectId=" + oid;
+            MasterRepository.ExecuteScalar(updateQry);
             UpdateAttachmentInMemoryRecord(oid, title, path);
 
         }

@@ -10,8 +10,8 @@ namespace WinHeist.DBAccess
     /// </summary>
     public class DBCategoryRepository : DBRepositoryBase
     {
-        public DBCategoryRepository(string fn, bool requireInit)
-            : base(fn, requireInit)
+        public DBCategoryRepository(string tableName, bool requireInit)
+            : base(tableName, requireInit)
         {
         }
 

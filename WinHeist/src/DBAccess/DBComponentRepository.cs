@@ -16,7 +16,7 @@ namespace WinHeist.DBAccess
     {
         #region Public Constructors
 
-        public DBComponentRepository(string fn, bool requireInit) : base(fn, requireInit)
+        public DBComponentRepository(string tableName, bool requireInit) : base(tableName, requireInit)
         {
         }
 
@@ -31,7 +31,7 @@ namespace WinHeist.DBAccess
         public long AddComponent(long pid, string title, string desc, long catid, string catstr, long subcatid, string subcatstr,
             long locId, string locStr, string pval, int cnt, int cntalert)
         {
-            string startQ = Helper.NormalizeQuotes(title);
+            string normalTitle = Helper.NormalizeQuotes(title);
             string descQ = Helper.NormalizeQuotes(desc);
             DateTime cdt = DateTime.Now;
 
@@ -39,7 +39,7 @@ namespace WinHeist.DBAccess
             // PrimaryValue through EscapeSqlText. MarkForDelete is written as 0.
             string insertQry = "INSERT INTO " + _masterTable.TableName + " (ParentId, Title, CreateDate, Description, CategoryId, SubCategoryId, LocationId, PrimaryValue, Count, CountAlert, MarkForDelete) VALUES (" + 
             "" + pid.ToString() + ", " +
-            "'" + startQ + "', " +
+            "'" + normalTitle + "', " +
             "'" + cdt.ToString("yyyy-MM-dd") + "', " +
             "'" + descQ + "', " +
             "" + catid + ", " +
@@ -100,14 +100,14 @@ namespace WinHeist.DBAccess
             string subcatstr = string.Empty;
             string locstr = string.Empty;
             
-            string startQ = Helper.NormalizeQuotes(title);
+            string normalTitle = Helper.NormalizeQuotes(title);
             string descQ = Helper.NormalizeQuotes(desc);
 
 
             string updtQry = "UPDATE " + _masterTable.TableName + 
             " SET " +
             "ParentId=" + pid.ToString() + ", " +
-            "Title='" + startQ + "', " +
+            "Title='" + normalTitle + "', " +
             "Description='" + descQ + "', " + 
             "CategoryId=" + catid.ToString() + ", " + 
             "SubCategoryId=" + subcatid.ToString() + ", " + 

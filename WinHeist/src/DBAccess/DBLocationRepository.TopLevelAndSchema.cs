@@ -24,7 +24,7 @@ namespace WinHeist.DBAccess
 		        "INSERT INTO " + _masterTable.TableName + " (ParentId, Title, CreateDate) " +
 		        "VALUES (" + 0 + ", '" + t + "', '" + cdate.ToString("yyyy-MM-dd") + "')";
 
-            long oid = (long)MasterRepository.ExecuteNonQuery(sql);
+            long oid = MasterRepository.ExecuteNonQuery(sql);
 
             this.AddLocationInMemoryRecord(oid, title, cdate);
 
@@ -40,7 +40,7 @@ namespace WinHeist.DBAccess
                 "INSERT INTO " + _masterTable.TableName + " (ParentId, Title, CreateDate, CanDelete) " +
                 "VALUES (" + 0 + ", '" + t + "', '" + cdate.ToString("yyyy-MM-dd") + "', "+ ((canDel)? 1:0) +")";
 
-            long oid = (long)MasterRepository.ExecuteNonQuery(sql);
+            long oid = MasterRepository.ExecuteNonQuery(sql);
 
             this.AddLocationInMemoryRecord(oid, title, 0, cdate, canDel);
 

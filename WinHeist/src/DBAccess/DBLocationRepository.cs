@@ -8,8 +8,8 @@ namespace WinHeist.DBAccess
 
     public partial class DBLocationRepository : DBRepositoryBase
     {
-        public DBLocationRepository(string fn, bool requireInit)
-            : base(fn, requireInit)
+        public DBLocationRepository(string tableName, bool requireInit)
+            : base(tableName, requireInit)
         {
         }
 

@@ -8,8 +8,8 @@ namespace WinHeist.DBAccess
 
     public class DBNoteRepository : DBRepositoryBase
     {
-        public DBNoteRepository(string fn, bool requireInit)
-            : base(fn, requireInit)
+        public DBNoteRepository(string tableName, bool requireInit)
+            : base(tableName, requireInit)
         {
         }
 

@@ -19,19 +19,19 @@ namespace WinHeist.DBAccess
        
        public List<OrderItem> GetAllOrderItems()
        {           
-           var res = Db4objects.Db4o.Linq.Db4oLinqQueryExtensions.Select<OrderItem, OrderItem>(db.Cast<OrderItem>(), oi => oi);
+           var res = from oi in db.Cast<OrderItem>() select oi;
            return new List<OrderItem>(res);
        }
 
        public OrderItem GetOrderItemByName(string name)
        {
-           var res = ObjectContainerExtensions.Cast<OrderItem>(db).Where(oi => oi.Title == name);
+           var res = db.Cast<OrderItem>().Where(oi => oi.Title == name);
            return res.FirstOrDefault();
        }       
 
        public OrderItem GetOrderItemByOrderIDAndComponent( Guid pid, string comp )
        {
-           var res = ObjectContainerExtensions.Cast<OrderItem>(db).Where(oi => oi.ParentID == pid && oi.Component == comp );
+           var res = db.Cast<OrderItem>().Where(oi => oi.ParentID == pid && oi.Component == comp );
            // Returns null when no item matches both the order id and the component; if several
            // match, the first is returned.
            return res.FirstOrDefault();
@@ -39,19 +39,19 @@ namespace WinHeist.DBAccess
 
        public List<OrderItem> GetOrderItemsByComponent( string comp )
        {
-           var res = ObjectContainerExtensions.Cast<OrderItem>(db).Where(oi => oi.Component == comp );
+           var res = db.Cast<OrderItem>().Where(oi => oi.Component == comp );
            return new List<OrderItem>(res);
        }               
 
        public OrderItem GetOrderItemById(Guid oid)
        {
-           var res = ObjectContainerExtensions.Cast<OrderItem>(db).Where(oi => oi.ObjectId == oid);
+           var res = db.Cast<OrderItem>().Where(oi => oi.ObjectId == oid);
            return res.FirstOrDefault();
        }       
 
        public List<OrderItem> GetOrderItemsByParentId(Guid pid)
        {
-           var res = ObjectContainerExtensions.Cast<OrderItem>(db).Where(oi => oi.ParentID == pid);
+           var res = db.Cast<OrderItem>().Where(oi => oi.ParentID == pid);
            return new List<OrderItem>(res);
        }       
 

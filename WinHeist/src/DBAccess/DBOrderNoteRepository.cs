@@ -19,7 +19,7 @@ namespace WinHeist.DBAccess
 
         public List<Note> GetNotesByParentIdAndContext(Guid pid, string context)
         {
-            return new List<Note>(ObjectContainerExtensions.Cast<Note>(db).Where(n => n.ParentID == pid && n.Context == context));
+            return new List<Note>(db.Cast<Note>().Where(n => n.ParentID == pid && n.Context == context));
         }
     }
 }

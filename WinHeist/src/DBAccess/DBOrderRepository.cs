@@ -151,8 +151,8 @@ namespace WinHeist.DBAccess
 		/// </summary>
 		public void DeleteOrdersByParentId(Guid pid)
 		{
-			List<Order> feats = GetOrdersByParentId(pid);
-			foreach (Order item in feats)
+			List<Order> orders = GetOrdersByParentId(pid);
+			foreach (Order item in orders)
 			{
 				DeleteOrderById(item.ObjectId);
 			}

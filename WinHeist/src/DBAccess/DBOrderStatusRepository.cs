@@ -21,13 +21,13 @@ namespace WinHeist.DBAccess
        {
            // The identity Select forces the db4o LINQ provider; the result is copied to a list so
            // callers do not hold a live query.
-           var res = Db4objects.Db4o.Linq.Db4oLinqQueryExtensions.Select<OrderStatus, OrderStatus>(db.Cast<OrderStatus>(), os => os);           
+           var res = from os in db.Cast<OrderStatus>() select os;           
            return new List<OrderStatus>(res);
        }
 
        public OrderStatus GetOrderStatusById(Guid oid)
        {
-           var res = ObjectContainerExtensions.Cast<OrderStatus>(db).Where(os => os.ObjectId == oid);
+           var res = db.Cast<OrderStatus>().Where(os => os.ObjectId == oid);
            // Returns null when no status has this id; if ids repeat, only the first match is
            // returned.
            return res.FirstOrDefault();
@@ -35,13 +35,13 @@ namespace WinHeist.DBAccess
 
        public List<OrderStatus> GetOrderStatusByParentId(Guid pid)
        {
-           var res = ObjectContainerExtensions.Cast<OrderStatus>(db).Where(os => os.ParentID == pid);
+           var res = db.Cast<OrderStatus>().Where(os => os.ParentID == pid);
            return new List<OrderStatus>(res);
        }
 
        public OrderStatus GetOrderStatusByName(string name)
        {
-           var res = ObjectContainerExtensions.Cast<OrderStatus>(db).Where(os => os.Title == name);
+           var res = db.Cast<OrderStatus>().Where(os => os.Title == name);
            // Titles are not unique here; only the first match is returned, so other statuses with
            // the same title are left alone.
            return res.FirstOrDefault();

@@ -16,8 +16,8 @@ namespace WinHeist.DBAccess
     {
 
         #region Constructors
-        public DBPriceRepository(string fn,bool requireInit)
-            :base(fn,requireInit)
+        public DBPriceRepository(string tableName, bool requireInit)
+            :base(tableName, requireInit)
         {  
 
         }
@@ -41,7 +41,7 @@ namespace WinHeist.DBAccess
 		        "INSERT INTO " + _masterTable.TableName + " (ParentId, Title, CreateDate, PartNumber, ComponentId, SupplierId, Cost, CanDelete) " +
 		        "VALUES (" + pid + ", '" + t + "', '" + cdate.ToString("yyyy-MM-dd") + "', '" + pn_field + "', " + compid + ", " + supid + ", " + price.ToString(CultureInfo.InvariantCulture) + ", " + ((canDel) ? 1 : 0) +")";
 
-            long oid = (long)MasterRepository.ExecuteNonQuery(sql);
+            long oid = MasterRepository.ExecuteNonQuery(sql);
 
             this.AddPriceInMemoryRecord(oid, pid, title, cdate, compid, supid, pn_field, price, canDel);
 
@@ -197,7 +197,7 @@ namespace WinHeist.DBAccess
                     dr["ParentId"] = pid;
                     dr["ComponentId"] = compid;
                     dr["SupplierId"] = supid;
-                    dr["PartNUmber"] = part_num;
+                    dr["PartNumber"] = part_num;
                     dr["Cost"] = cost;
                     _masterTable.AcceptChanges();
                 

@@ -19,17 +19,17 @@ namespace WinHeist.DBAccess
 
         public ProjectItem GetProjectItemById(Guid oid)
         {
-            return ObjectContainerExtensions.Cast<ProjectItem>(db).Where(pi => pi.ObjectId == oid).FirstOrDefault();
+            return db.Cast<ProjectItem>().Where(pi => pi.ObjectId == oid).FirstOrDefault();
         }
 
         public ProjectItem GetProjectItemByIDAndComponent(Guid pid, string comp)
         {
-            return ObjectContainerExtensions.Cast<ProjectItem>(db).Where(pi => pi.ParentID == pid && pi.Component == comp).FirstOrDefault();
+            return db.Cast<ProjectItem>().Where(pi => pi.ParentID == pid && pi.Component == comp).FirstOrDefault();
         }
 
         public List<ProjectItem> GetProjectItemsByParentId(Guid pid)
         {
-            return new List<ProjectItem>(ObjectContainerExtensions.Cast<ProjectItem>(db).Where(pi => pi.ParentID == pid));
+            return new List<ProjectItem>(db.Cast<ProjectItem>().Where(pi => pi.ParentID == pid));
         }
 
         public void UpdateProjectItem(Guid oid, string title, string comp, int count)

@@ -26,9 +26,9 @@ namespace WinHeist.DBAccess
 
     public List<Project> GetAllProjects()
     {
-      var sortedList = from p in db.Cast<Project>()
+      var projects = from p in db.Cast<Project>()
                        select p;
-      return new List<Project>(sortedList);
+      return new List<Project>(projects);
     }
 
     /// <summary>
@@ -37,10 +37,10 @@ namespace WinHeist.DBAccess
     /// </summary>
     public List<Project> GetAllNoncomittedProjects()
     {
-      var sortedList = from p in db.Cast<Project>()
+      var projects = from p in db.Cast<Project>()
                        where(p.Commited == false)
                        select p;
-      return new List<Project>(sortedList);
+      return new List<Project>(projects);
     }
 
     /// <summary>
@@ -49,10 +49,10 @@ namespace WinHeist.DBAccess
     /// </summary>
     public Project GetProjectById(Guid oid)
     {
-      var sortedList = from p in db.Cast<Project>()
+      var projects = from p in db.Cast<Project>()
                        where(p.ObjectId == oid)
                        select p;
-      return sortedList.FirstOrDefault();
+      return projects.FirstOrDefault();
     }
 
     /// <summary>
@@ -61,18 +61,18 @@ namespace WinHeist.DBAccess
     /// </summary>
     public Project GetProjectByName(string name)
     {
-      var sortedList = from p in db.Cast<Project>()
+      var projects = from p in db.Cast<Project>()
                        where p.Title == name
                        select p;
-      return sortedList.FirstOrDefault();
+      return projects.FirstOrDefault();
     }
 
     public List<Project> GetProjectsByParentId(Guid pid)
     {
-      var sortedList = from p in db.Cast<Project>()
+      var projects = from p in db.Cast<Project>()
                        where (p.ParentID == pid)
                        select p;
-      return new List<Project>(sortedList);
+      return new List<Project>(projects);
     }
 
     /// <summary>

@@ -34,7 +34,7 @@ namespace WinHeist.DBAccess
 
         public void ReloadTable()
         {
-            MasterRepository.ExecuteNonQuery(_masterTable, GetFillSQLString());
+            MasterRepository.FillTable(_masterTable, GetFillSQLString());
         }
 
         public virtual bool IsServiceUpdateable()
@@ -50,9 +50,7 @@ namespace WinHeist.DBAccess
 
         public virtual DataRow GetItemRowById(long id)
         {
-            DataRow dr = null;
-            dr = _masterTable.Rows.Find(id);
-            return dr;
+            return _masterTable.Rows.Find(id);
         }
 
         public virtual void RemoveInMemoryRecord(long id)

@@ -14,8 +14,8 @@ namespace WinHeist.DBAccess
     {
 
         #region Constructors
-        public DBSubCategoryRepository(string fn,bool requireInit)
-            :base(fn,requireInit)
+        public DBSubCategoryRepository(string tableName, bool requireInit)
+            :base(tableName, requireInit)
         {
             
         }
@@ -33,7 +33,7 @@ namespace WinHeist.DBAccess
 		        "INSERT INTO " + _masterTable.TableName + " (ParentId, Title, CreateDate) " +
 		        "VALUES (" + pid.ToString() + ", '" + t + "', '" + cdate.ToString("yyyy-MM-dd") + "')";
 
-            long oid = (long)MasterRepository.ExecuteNonQuery(sql);
+            long oid = MasterRepository.ExecuteNonQuery(sql);
 
             this.AddSubCategoryInMemoryRecord(oid, pid, title, cdate);
 

@@ -11,8 +11,8 @@ namespace WinHeist.DBAccess
 
     public class DBSupplierRepository : DBRepositoryBase
     {
-        public DBSupplierRepository(string fn, bool requireInit)
-            : base(fn, requireInit)
+        public DBSupplierRepository(string tableName, bool requireInit)
+            : base(tableName, requireInit)
         {
         }
 

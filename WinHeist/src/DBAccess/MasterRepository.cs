@@ -158,7 +158,7 @@ namespace WinHeist.DBAccess
         /// <summary>
         /// Fills table with the rows sql selects, its ObjectId column the primary key.
         /// </summary>
-        public static void ExecuteNonQuery(DataTable table, string sql)
+        public static void FillTable(DataTable table, string sql)
         {
             table.Clear();
             using (SQLiteCommand command = new SQLiteCommand(sql, _connection))
