@@ -33,7 +33,7 @@ namespace WinHeist.Controls
             this.btnAccept = new System.Windows.Forms.Button();
             this.lblName = new System.Windows.Forms.Label();
             this.btnClear = new System.Windows.Forms.Button();
-            this.lblPhone = new System.Windows.Forms.Label();
+            this.lblCost = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.tbPartNumber = new System.Windows.Forms.TextBox();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
@@ -108,15 +108,15 @@ namespace WinHeist.Controls
             this.btnClear.UseVisualStyleBackColor = true;
             this.btnClear.Click += new System.EventHandler(this.generic_OnClick);
             // 
-            // lblPhone
+            // lblCost
             // 
-            this.lblPhone.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblPhone.Location = new System.Drawing.Point(9, 117);
-            this.lblPhone.Name = "lblPhone";
-            this.lblPhone.Size = new System.Drawing.Size(54, 20);
-            this.lblPhone.TabIndex = 13;
-            this.lblPhone.Text = "Cost";
-            this.lblPhone.Paint += new System.Windows.Forms.PaintEventHandler(this.lblHeader_Paint);
+            this.lblCost.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblCost.Location = new System.Drawing.Point(9, 117);
+            this.lblCost.Name = "lblCost";
+            this.lblCost.Size = new System.Drawing.Size(54, 20);
+            this.lblCost.TabIndex = 13;
+            this.lblCost.Text = "Cost";
+            this.lblCost.Paint += new System.Windows.Forms.PaintEventHandler(this.lblHeader_Paint);
             // 
             // label1
             // 
@@ -211,7 +211,7 @@ namespace WinHeist.Controls
             this.panel1.Controls.Add(this.tbPartNumber);
             this.panel1.Controls.Add(this.currencyTextBox1);
             this.panel1.Controls.Add(this.label1);
-            this.panel1.Controls.Add(this.lblPhone);
+            this.panel1.Controls.Add(this.lblCost);
             this.panel1.Location = new System.Drawing.Point(6, 52);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(313, 185);
@@ -271,7 +271,7 @@ namespace WinHeist.Controls
         private System.Windows.Forms.Button btnAccept;
         private System.Windows.Forms.Label lblName;
         private System.Windows.Forms.Button btnClear;
-        private System.Windows.Forms.Label lblPhone;
+        private System.Windows.Forms.Label lblCost;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox tbPartNumber;
         private CurrencyTextBox currencyTextBox1;

@@ -10,39 +10,11 @@ namespace WinHeist.Forms
     using WinHeist.Utils;
     using WinHeist.Model;
     using System.Globalization;
-    using System.Threading;
 
     public partial class AttachmentForm : Form
     {
         public delegate void OnAttachmentChangedEventHandler(Object sender, EventArgs args);
-        OnAttachmentChangedEventHandler mOnAttachmentChangedEventHandler = null;
-        public event OnAttachmentChangedEventHandler OnAttachmentChangedEvent
-        {
-            add
-            {
-                OnAttachmentChangedEventHandler handler = mOnAttachmentChangedEventHandler;
-                OnAttachmentChangedEventHandler xhandler;
-                do
-                {
-                    xhandler = handler;
-                    OnAttachmentChangedEventHandler nhandler = (OnAttachmentChangedEventHandler)Delegate.Combine(xhandler, value);
-                    handler = Interlocked.CompareExchange<OnAttachmentChangedEventHandler>(ref mOnAttachmentChangedEventHandler, nhandler, xhandler);
-                }
-                while (handler != xhandler);
-            }
-            remove
-            {
-                OnAttachmentChangedEventHandler handler = mOnAttachmentChangedEventHandler;
-                OnAttachmentChangedEventHandler xhandler;
-                do
-                {
-                    xhandler = handler;
-                    OnAttachmentChangedEventHandler nhandler = (OnAttachmentChangedEventHandler)Delegate.Remove(xhandler, value);
-                    handler = Interlocked.CompareExchange<OnAttachmentChangedEventHandler>(ref mOnAttachmentChangedEventHandler, nhandler, xhandler);
-                }
-                while (handler != xhandler);
-            }
-        }
+        public event OnAttachmentChangedEventHandler OnAttachmentChangedEvent;
         
         
         private long _currentComponentID;   // The record of the component that we are viewing
@@ -155,9 +127,9 @@ namespace WinHeist.Forms
                     DataRowView drv = dataGridView1.Rows[0].DataBoundItem as DataRowView;
                     _selectedAttachmentID = Int64.Parse(drv.Row["ObjectId"].ToString());
                 }
-                if (mOnAttachmentChangedEventHandler != null)
+                if (OnAttachmentChangedEvent != null)
                 {
-                    mOnAttachmentChangedEventHandler(this, EventArgs.Empty);
+                    OnAttachmentChangedEvent(this, EventArgs.Empty);
                 }
             }
         }
@@ -173,8 +145,7 @@ namespace WinHeist.Forms
                     MasterRepository.AttachmentRepository.AddAttachment(CurrentComponentID, dlg.Title, dlg.Url);
 
                     // Update the number of Attachments in the parent Component object
-                    int count = 0;
-                    count = MasterRepository.AttachmentRepository.GetAttachmentCountByParentId(_currentComponentID);
+                    int count = MasterRepository.AttachmentRepository.GetAttachmentCountByParentId(_currentComponentID);
                     MasterRepository.ComponentRepository.UpdateComponentAttachmentCount(_currentComponentID, count);
 
                     // Refresh the view
@@ -239,8 +210,7 @@ namespace WinHeist.Forms
                       _selectedAttachmentID);
 
                 // Update the number of Attachments in the parent Component object
-                int count = 0;
-                count = MasterRepository.AttachmentRepository.GetAttachmentCountByParentId(_currentComponentID);
+                int count = MasterRepository.AttachmentRepository.GetAttachmentCountByParentId(_currentComponentID);
                 MasterRepository.ComponentRepository.UpdateComponentAttachmentCount(
                     _currentComponentID, count);
                     

@@ -331,7 +331,7 @@ namespace WinHeist.Forms
             this.splitButton1.Name = "splitButton1";
             this.toolTip1.SetToolTip(this.splitButton1, resources.GetString("splitButton1.ToolTip"));
             this.splitButton1.UseVisualStyleBackColor = true;
-            this.splitButton1.OnSplitButtonClick += new WinHeist.Controls.SplitButton.OnSplitButtonClickHandler(this.splitButton2_OnSplitButtonClick);
+            this.splitButton1.OnSplitButtonClick += new WinHeist.Controls.SplitButton.OnSplitButtonClickHandler(this.splitButton1_OnSplitButtonClick);
             // 
             // customComboBox1
             // 

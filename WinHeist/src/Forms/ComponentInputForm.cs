@@ -80,7 +80,7 @@ namespace WinHeist.Forms
 
         }
 
-        private void splitButton2_OnSplitButtonClick(object sender, EventArgs e)
+        private void splitButton1_OnSplitButtonClick(object sender, EventArgs e)
         {
             // The dialog closes only when validation and the save succeed.
             if (SaveComponent())
@@ -234,7 +234,7 @@ namespace WinHeist.Forms
         private void UpdateSupplier()
         {
             //update price of selected supplier
-            Dictionary<string, string> hndlPartNumber;
+            Dictionary<string, string> partInfo;
             
             DataRowView drv = customComboBox1.SelectedItem as DataRowView;
             bool partNumberOk = true;
@@ -255,21 +255,21 @@ namespace WinHeist.Forms
                     lblPrice.Text = price.Cost.ToString("N2");
 
                     //process PartNumber
-                    hndlPartNumber = Helper.ProcessPartNumber(price.PartNumber);
-                    if (hndlPartNumber.Count > 0)
+                    partInfo = Helper.ProcessPartNumber(price.PartNumber);
+                    if (partInfo.Count > 0)
                     {
-                        foreach (KeyValuePair<string, string> item in hndlPartNumber)
+                        foreach (KeyValuePair<string, string> item in partInfo)
                         {
-                            if (item.Key.ToString() == "PN")
+                            if (item.Key == "PN")
                             {
-                                lblPartNumber.Text = item.Value.ToString();
+                                lblPartNumber.Text = item.Value;
                             }
-                            if (item.Key.ToString() == "LINK")
+                            if (item.Key == "LINK")
                             {
                                 //Enable Link button
                                 btnPartNumberLink.Enabled = true;
                                 // The Tag holds the link that btnPartNumberLink_Click opens.
-                                btnPartNumberLink.Tag = item.Value.ToString();
+                                btnPartNumberLink.Tag = item.Value;
                             }
                             else
                             {

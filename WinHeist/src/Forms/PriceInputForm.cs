@@ -155,7 +155,7 @@ namespace WinHeist.Forms
                 {
                     priceDialogControl1.Cost = p.Cost;
                     // A ParentId above zero marks the preferred supplier.
-                    priceDialogControl1.CheckBoxState = p.ParentId > 0 ? true : false;
+                    priceDialogControl1.CheckBoxState = p.ParentId > 0;
                     priceDialogControl1.SelectedText = p.Title;
 
                     // onto the part number 
@@ -169,14 +169,14 @@ namespace WinHeist.Forms
                     {
                         foreach (KeyValuePair<string, string> kv in partInfo)
                         {
-                            if (kv.Key.ToString() == "PN")
+                            if (kv.Key == "PN")
                             {
-                                priceDialogControl1.PartNumber = kv.Value.ToString();
+                                priceDialogControl1.PartNumber = kv.Value;
                             }
 
-                            if (kv.Key.ToString() == "LINK")
+                            if (kv.Key == "LINK")
                             {
-                                priceDialogControl1.PartURL = kv.Value.ToString();
+                                priceDialogControl1.PartURL = kv.Value;
                             }
                         }
                     }
@@ -252,14 +252,14 @@ namespace WinHeist.Forms
                     // bool.Parse accepts only "True" or "False" text, so CanDelete must hold one
                     // of them.
                     bool deleteable = bool.Parse(dvPrice[0].Row["CanDelete"].ToString());
-                    long delete_item = long.Parse(dvPrice[0].Row["ObjectId"].ToString());
+                    long priceId = long.Parse(dvPrice[0].Row["ObjectId"].ToString());
                     
                     if (deleteable)
                     {
                         // ask the question if the user is sure
                         if (Utils.Helper.ValidateDelete("Price delete validation"))
                         {
-                            DBAccess.MasterRepository.PriceRepository.DeleteRecordById(delete_item);
+                            DBAccess.MasterRepository.PriceRepository.DeleteRecordById(priceId);
 
                             // Checked after the delete so it sees only the remaining prices. With
                             // no default left, SetDefaultAsPreferredSupplier is called for the
@@ -292,7 +292,7 @@ namespace WinHeist.Forms
             // 1 when the checkbox is ticked, else 0; this is written as the preferred value.
             long preferred = priceDialogControl1.CheckBoxState ? 1 : 0;
             long supid = 0;
-            long item_to_preferred = 0;
+            long storedPreferred = 0;
             bool sucess = true;
 
             // Validation and a selected supplier are checked before anything is written, so a
@@ -332,16 +332,16 @@ namespace WinHeist.Forms
             else
             {
                 long priceId = long.Parse(dv[0].Row["ObjectId"].ToString());
-                item_to_preferred = long.Parse(dv[0].Row["ParentId"].ToString());
+                storedPreferred = long.Parse(dv[0].Row["ParentId"].ToString());
 
                 // Unticking the current preferred supplier is refused. An alert is shown, nothing
                 // is written, and false is returned, which suppresses the success message.
-                if (!priceDialogControl1.CheckBoxState && item_to_preferred > 0)
+                if (!priceDialogControl1.CheckBoxState && storedPreferred > 0)
                 {
                     
                     // print out a warning message to the user indicating that they can't uncheck the preferred value
                     Utils.Helper.Alert(Properties.Resources.ResourceManager.GetString("UpplierPreferredWarning", System.Globalization.CultureInfo.CurrentUICulture));
-                    preferred = item_to_preferred;
+                    preferred = storedPreferred;
                     sucess = false;
                 }
                 else
