@@ -185,7 +185,7 @@ namespace WinHeist
             {
                 // Only an existing file is opened. A missing stored path makes InitializeDB show
                 // the new/open/abort prompt.
-                if (ValidDirectory(path) == true)
+                if (FileExists(path) == true)
                 {
                     toolStripStatusLabel1.Text = path;
                     if (MasterRepository.Initialize(path))
@@ -199,14 +199,9 @@ namespace WinHeist
             return success;
         }
 
-        private bool ValidDirectory(string file)
+        private bool FileExists(string file)
         {
-            bool result = false;
-
-            if (System.IO.File.Exists(file) == true)
-                result = true;
-
-            return result;
+            return System.IO.File.Exists(file);
         }
 
         private void MainForm_Load(object sender, EventArgs e)
@@ -580,8 +575,8 @@ namespace WinHeist
                 }
                 if (dr== DialogResult.Yes)
                 {
-                    DataRowView tor = dataGridView1.SelectedRows[0].DataBoundItem as DataRowView;
-                    CurrentComponentID = long.Parse(tor.Row["ObjectId"].ToString());
+                    DataRowView drv = dataGridView1.SelectedRows[0].DataBoundItem as DataRowView;
+                    CurrentComponentID = long.Parse(drv.Row["ObjectId"].ToString());
                     this.CreateEditComponent(CurrentComponentID);
                 }
             }

@@ -200,9 +200,7 @@ namespace WinHeist.Forms
 				}
 				else
 				{
-					var msg = Properties.Resources.NoPriceConfigured;
-
-					MessageBox.Show ( msg,
+					MessageBox.Show ( Properties.Resources.NoPriceConfigured,
 					  Properties.Resources.InformationMsg, MessageBoxButtons.OK,
 					  MessageBoxIcon.Information );
 					return;
@@ -348,8 +346,7 @@ namespace WinHeist.Forms
 		private void dataGridView1_CellClick ( object sender, DataGridViewCellEventArgs e )
 		{
 			if ( this.dataGridView1.SelectedRows.Count == 0 ) return;
-			var selRow = this.dataGridView1.SelectedRows[ 0 ];
-			var order = ( Model.Order ) selRow.DataBoundItem;
+			var order = ( Model.Order ) this.dataGridView1.SelectedRows[ 0 ].DataBoundItem;
 
 			if ( order != null )
 			{
@@ -386,7 +383,7 @@ namespace WinHeist.Forms
 
 
 
-		private void checkBox1_CheckedChanged ( object sender, EventArgs e )
+		private void showComitCheckBox_CheckedChanged ( object sender, EventArgs e )
 		{
 			this.BindControls ( BIND_ACTION.grid );
 		}

@@ -339,7 +339,6 @@ namespace WinHeist.Forms
 			resources.ApplyResources ( this.unCommitButton, "unCommitButton" );
 			this.unCommitButton.Name = "unCommitButton";
 			this.unCommitButton.UseVisualStyleBackColor = true;
-			// Uncommit only clears the order flag; stock added on commit stays as it was.
 			this.unCommitButton.Click += new System.EventHandler ( this.unCommitButton_Click );
 			// 
 			// noteButton
@@ -376,7 +375,7 @@ namespace WinHeist.Forms
 			this.showComitCheckBox.Name = "showComitCheckBox";
 			this.showComitCheckBox.UseVisualStyleBackColor = true;
 			// Toggling rebinds the grid either to all orders or to non committed orders only.
-			this.showComitCheckBox.CheckedChanged += new System.EventHandler ( this.checkBox1_CheckedChanged );
+			this.showComitCheckBox.CheckedChanged += new System.EventHandler ( this.showComitCheckBox_CheckedChanged );
 			// 
 			// OrderForm
 			// 

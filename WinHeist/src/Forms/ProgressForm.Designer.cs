@@ -59,7 +59,7 @@ namespace WinHeist.Forms
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "ProgressForm";
             this.TopMost = true;
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.SplashForm_Paint);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.ProgressForm_Paint);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -11,7 +11,7 @@ namespace WinHeist.Forms
             InitializeComponent();
         }
 
-        private void SplashForm_Paint(object sender, PaintEventArgs e)
+        private void ProgressForm_Paint(object sender, PaintEventArgs e)
         {
             // Draw a simple rectangle around the Form for paint event
             Rectangle area = this.ClientRectangle;

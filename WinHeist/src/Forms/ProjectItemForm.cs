@@ -43,10 +43,10 @@ namespace WinHeist.Forms
       Initialize(Guid.Empty);
     }
 
-    public ProjectItemForm(Guid pitemID)
+    public ProjectItemForm(Guid projectId)
     {
       InitializeComponent();
-      Initialize(pitemID);
+      Initialize(projectId);
     }
 
 
