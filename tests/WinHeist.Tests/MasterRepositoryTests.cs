@@ -19,7 +19,7 @@ namespace WinHeist.Tests
             return view.Cast<DataRowView>().Select(r => r["Title"].ToString()).OrderBy(t => t).ToArray();
         }
 
-        // Job 1: the first start creates the file and seeds it from WinHeistConfig.xml.
+        // The first start creates the file and seeds it from WinHeistConfig.xml.
         [Fact]
         public void NewDatabaseIsSeededFromTheConfigFile()
         {
@@ -32,7 +32,7 @@ namespace WinHeist.Tests
             Assert.False((bool)root["CanDelete"]);
         }
 
-        // Jobs 1 and 2: a later start or Open reopens a file with its parts; New starts an empty one.
+        // A later start or Open reopens a file with its parts; New starts an empty one.
         [Fact]
         public void ReopeningAFileKeepsItsPartsAndANewFileStartsEmpty()
         {
@@ -47,7 +47,7 @@ namespace WinHeist.Tests
             Assert.Equal(3, MasterRepository.SupplierRepository.GetAllRecords().Count);
         }
 
-        // Job 3: the grid's rows carry the joined titles and the attachment count.
+        // The grid's rows carry the joined titles and the attachment count.
         [Fact]
         public void GridRowsCarryCategorySubcategoryLocationAndAttachmentCount()
         {
